@@ -6,7 +6,7 @@ using System.Management;
 using System.Windows.Forms;
 namespace 吊装助理
 {
-    class RegS0ft
+    class RegSoft
     {
         private string key = "19860101ssLy";
         private string keyS = "L19891004601";

@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+
+namespace 吊装助理
+{
+    /// <summary>
+    /// 主窗体：MDI 容器，菜单打开各功能窗体
+    /// </summary>
+    public partial class Mainform : Form
+    {
+        public Mainform()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 登录后显示用户名、有效期和状态
+        /// </summary>
+        public void changestate(string name, DateTime endtime, string condition)
+        {
+            toolStripStatusLabel1.Text = "用户：" + name;
+            toolStripStatusLabel2.Text = "有效期至" + endtime.ToString("yyyy-M-d");
+            toolStripStatusLabel3.Text = condition;
+        }
+
+        /// <summary>
+        /// 以最大化的 MDI 子窗体打开
+        /// </summary>
+        private void OpenChild(Form f)
+        {
+            f.MdiParent = this;
+            f.WindowState = FormWindowState.Maximized;
+            f.Show();
+        }
+
+        private void 登录ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Denglu d = new Denglu();
+            d.ShowDialog(this);
+        }
+
+        private void 流程图ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new FlowDraw());
+        }
+    }
+}
