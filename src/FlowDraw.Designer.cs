@@ -574,6 +574,7 @@ namespace 吊装助理
             this.pnl.MouseEnter += new System.EventHandler(this.pnl_MouseEnter);
             this.pnl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pnl_MouseMove);
             this.pnl.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pnl_MouseUp);
+            this.pnl.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.pnl_MouseWheel);
             // 
             // checkBox2
             // 

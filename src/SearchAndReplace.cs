@@ -707,6 +707,7 @@ namespace 吊装助理
             this.Name = "SearchAndReplace";
             this.Text = "查找替换";
             this.TopMost = true;
+            this.Load += new System.EventHandler(this.Form1_Search_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.tabFind.ResumeLayout(false);
