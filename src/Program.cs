@@ -13,6 +13,8 @@ namespace 吊装助理
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 界面事件中未处理的异常：提示后继续运行
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(new Mainform());
         }
     }

@@ -28,5 +28,18 @@ namespace LiftAssistant.Tests
             Assert.Contains(texts, t => t.Contains("未注册不能超过10个节点"));
             f.Close();
         }
+    
+        [Fact]
+        public void TemplatesAreRefusedWhileUnregistered()
+        {
+            var f = new FlowDraw();
+            f.Show();
+            var combo = Ui.Field<ToolStripComboBox>(f, "toolStripComboBox1");
+            var texts = Ui.CloseBoxes(() => combo.SelectedIndex = 1);
+            Assert.Contains(texts, t => t.StartsWith("注册后可以试用"));
+            Assert.Equal(0, combo.SelectedIndex);
+            Assert.Empty(Ui.Field<IList>(f, "objs"));
+            f.Close();
+        }
     }
 }
