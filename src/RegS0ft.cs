@@ -324,7 +324,8 @@ namespace 吊装助理
             }
             catch
             {
-                return "";
+                // 无 WMI（Mono）时以本机 machine-id 作处理器编号
+                return File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim().ToUpper() : "";
             }
         }
 
