@@ -18,6 +18,7 @@ namespace 吊装助理
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.登录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.流程图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.工机具清单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -34,6 +35,7 @@ namespace 吊装助理
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.登录ToolStripMenuItem,
             this.流程图ToolStripMenuItem,
+            this.工机具清单ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -51,6 +53,12 @@ namespace 吊装助理
             this.流程图ToolStripMenuItem.Name = "流程图ToolStripMenuItem";
             this.流程图ToolStripMenuItem.Text = "流程图";
             this.流程图ToolStripMenuItem.Click += new System.EventHandler(this.流程图ToolStripMenuItem_Click);
+            // 
+            // 工机具清单ToolStripMenuItem
+            // 
+            this.工机具清单ToolStripMenuItem.Name = "工机具清单ToolStripMenuItem";
+            this.工机具清单ToolStripMenuItem.Text = "工机具清单";
+            this.工机具清单ToolStripMenuItem.Click += new System.EventHandler(this.工机具清单ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -121,6 +129,7 @@ namespace 吊装助理
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 登录ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 流程图ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 工机具清单ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

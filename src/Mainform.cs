@@ -39,6 +39,11 @@ namespace 吊装助理
             d.ShowDialog(this);
         }
 
+        private void 工机具清单ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new LiftListForm());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
