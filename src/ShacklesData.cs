@@ -556,7 +556,7 @@ namespace 吊装助理
                     if (cbxkqd.SelectedItem.ToString() == "T(8)")
                         str1 = "SELECT * FROM shacklesGBD WHERE PT8=?";
                 }
-                if (cbxkxl.SelectedItem.ToString() == "弓型卸扣")
+                if (cbxkxl.SelectedItem.ToString() == "B弓型卸扣")
                 {
                     if (cbxkqd.SelectedItem.ToString() == "M(4)")
                         str1 = "SELECT * FROM shacklesGBG WHERE PM4=?";
@@ -581,7 +581,7 @@ namespace 吊装助理
                 w = Convert.ToDouble(myreadre["w"]);
                 xz = myreadre["xz"].ToString();
                 weight = Convert.ToDouble(myreadre["weight"]);
-                if (cbxkxl.SelectedItem.ToString() == "弓型卸扣")
+                if (cbxkxl.SelectedItem.ToString() == "B弓型卸扣")
                     r = Convert.ToDouble(myreadre["2r"]) / 2;
                 myreadre.Close();
                 mycmd.Dispose();
