@@ -19,6 +19,7 @@ namespace 吊装助理
             this.登录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.流程图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.工机具清单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CAD查看ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -36,6 +37,7 @@ namespace 吊装助理
             this.登录ToolStripMenuItem,
             this.流程图ToolStripMenuItem,
             this.工机具清单ToolStripMenuItem,
+            this.CAD查看ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -59,6 +61,12 @@ namespace 吊装助理
             this.工机具清单ToolStripMenuItem.Name = "工机具清单ToolStripMenuItem";
             this.工机具清单ToolStripMenuItem.Text = "工机具清单";
             this.工机具清单ToolStripMenuItem.Click += new System.EventHandler(this.工机具清单ToolStripMenuItem_Click);
+            // 
+            // CAD查看ToolStripMenuItem
+            // 
+            this.CAD查看ToolStripMenuItem.Name = "CAD查看ToolStripMenuItem";
+            this.CAD查看ToolStripMenuItem.Text = "CAD查看";
+            this.CAD查看ToolStripMenuItem.Click += new System.EventHandler(this.CAD查看ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -130,6 +138,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 登录ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 流程图ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 工机具清单ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem CAD查看ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

@@ -44,6 +44,11 @@ namespace 吊装助理
             OpenChild(new LiftListForm());
         }
 
+        private void CAD查看ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new ViewCAD());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
