@@ -1,0 +1,1 @@
+CREATE TABLE LiftList (ID INTEGER, Mingcheng TEXT, Xinghao TEXT, Danwei TEXT, Shuliang TEXT, Load TEXT, AcLoad TEXT, Beizhu TEXT, "index" INTEGER PRIMARY KEY AUTOINCREMENT);
