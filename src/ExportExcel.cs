@@ -188,7 +188,7 @@ namespace 吊装助理
                     // DoEvents runs pending UI messages between rows so the window keeps painting.
                     // Clicks handled here can re-enter the form's handlers while the export is
                     // still running.
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
 
                 worksheet.Columns.EntireColumn.AutoFit();   //列宽自适应。
