@@ -20,6 +20,7 @@ namespace 吊装助理
             this.流程图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.工机具清单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CAD查看ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.钢丝绳ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -38,6 +39,7 @@ namespace 吊装助理
             this.流程图ToolStripMenuItem,
             this.工机具清单ToolStripMenuItem,
             this.CAD查看ToolStripMenuItem,
+            this.钢丝绳ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -67,6 +69,12 @@ namespace 吊装助理
             this.CAD查看ToolStripMenuItem.Name = "CAD查看ToolStripMenuItem";
             this.CAD查看ToolStripMenuItem.Text = "CAD查看";
             this.CAD查看ToolStripMenuItem.Click += new System.EventHandler(this.CAD查看ToolStripMenuItem_Click);
+            // 
+            // 钢丝绳ToolStripMenuItem
+            // 
+            this.钢丝绳ToolStripMenuItem.Name = "钢丝绳ToolStripMenuItem";
+            this.钢丝绳ToolStripMenuItem.Text = "钢丝绳选型";
+            this.钢丝绳ToolStripMenuItem.Click += new System.EventHandler(this.钢丝绳ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -139,6 +147,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 流程图ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 工机具清单ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem CAD查看ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 钢丝绳ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

@@ -49,6 +49,11 @@ namespace 吊装助理
             OpenChild(new ViewCAD());
         }
 
+        private void 钢丝绳ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new Rope());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);

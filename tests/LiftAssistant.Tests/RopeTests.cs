@@ -135,5 +135,28 @@ namespace LiftAssistant.Tests
             Assert.Contains(boxes, t => t.Contains("此功能需注册后使用"));
             f.Close();
         }
+    
+        [Fact]
+        public void WordReportHoldsInputsAndResults()
+        {
+            var f = Open();
+            C<NumericUpDown>(f, "nump1").Value = 3;
+            Users.Isdenglu = true;
+            try
+            {
+                Assert.Empty(Ui.CloseBoxes(() =>
+                {
+                    Ui.Call(f, "button3_Click", null, EventArgs.Empty);
+                    Ui.Call(f, "button8_Click", null, EventArgs.Empty);
+                }));
+            }
+            finally { Users.Isdenglu = false; }
+            string report = Ui.ReportText();
+            Assert.Contains("示例工程", report);
+            Assert.Contains("3.30", report);
+            Assert.Contains("22.01", report);
+            Assert.Contains("D18-6×31WS+IWR-1870Mpa", report);
+            f.Close();
+        }
     }
 }

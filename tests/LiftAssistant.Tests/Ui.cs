@@ -42,6 +42,18 @@ namespace LiftAssistant.Tests
             return field != null ? (string)field.GetValue(f) : f.Text;
         }
 
+        /// <summary>Text of the last document window the Word/Excel stand-in showed; the window is closed.</summary>
+        public static string ReportText()
+        {
+            Form w = null;
+            foreach (Form f in Application.OpenForms)
+                if (f.GetType().Name == "OfficeWindow") w = f;
+            if (w == null) return null;
+            string text = w.Controls[0].Text;
+            w.Close();
+            return text;
+        }
+
         /// <summary>Calls a private handler of a form or control by name.</summary>
         public static object Call(object target, string method, params object[] args)
         {
