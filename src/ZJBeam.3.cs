@@ -701,7 +701,7 @@ namespace 吊装助理
                 {
 
                     
-                    Spec.WriteDxfZJBeam mydxf = new Spec.WriteDxfZJBeam();
+                    WriteDxfZJBeam mydxf = new WriteDxfZJBeam();
                     //传入参数
                     mydxf.T = (double)numt1.Value;
                     mydxf.d = (double)numd1.Value;
