@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using static 吊装助理.LodingEntity;
 
 namespace 吊装助理
 {
