@@ -1,6 +1,7 @@
-using Spire.Doc.Documents;
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 
 namespace 吊装助理
@@ -458,6 +459,27 @@ namespace 吊装助理
             {
                 MessageBox.Show(er.ToString());
             }
+        }
+
+        //示意图：与 pictureBox1_Click 的图纸同样按类型、障碍、副臂选取，并另存为文件供计算书插入
+        private void ChangePic()
+        {
+            string name = "LiftingP" + (comboBox2.SelectedIndex == 0 || comboBox2.SelectedIndex == 1 ? "QC" : "") + (checkBox1.Checked ? "" : "N")
+                + (this.comboBox7.Text != "" && Convert.ToDouble(this.comboBox7.Text) > 0 ? "F" : "");
+            Image img = (Image)Properties.Resources.ResourceManager.GetObject(name);
+            pictureBox1.Image = img;
+            PicFilePath = Path.Combine(Application.StartupPath, "pictures", name + ".png");
+            Directory.CreateDirectory(Path.GetDirectoryName(PicFilePath));
+            img.Save(PicFilePath, ImageFormat.Png);
+        }
+
+        private string ZTGKtoS(double x) => LiftparameterData.ZTGK(x);
+
+        private double ZTGK(string s)
+        {
+            foreach (double x in new[] { 0.5, 1.0, 1.5 })
+                if (ZTGKtoS(x) == s) return x;
+            return 0;
         }
 
         /// <summary>

@@ -1,17 +1,11 @@
-using AutoCad;
 using System;
 using System.CodeDom;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Tools;
-using static 吊装助理.CADCommon;
-using static 吊装助理.Convert;
-using static 吊装助理.Gauss;
 
 using System.Drawing.Imaging;
-using Spire.Doc;
 using System.Threading;
 using System.Runtime.Remoting;
 using System.Net.Mail;

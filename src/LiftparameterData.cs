@@ -1518,7 +1518,7 @@ namespace 吊装助理
         /// Exact comparison works here because 0.5, 1.0 and 1.5 are exact in double and arrive
         /// parsed from "0.0" text. Every other value shows as "正常".
         /// </summary>
-        private string ZTGK(double XX)
+        internal static string ZTGK(double XX)
         {
             if (XX == 0.5)
                 return "半伸";
@@ -1905,40 +1905,38 @@ namespace 吊装助理
             mac = Encry.Decrypt(mac);
             return mac;
         }
-        /// <summary>
-        /// Row 8 values of a chart map to these members for display in the GK list.
-        /// </summary>
-        enum LiftGK
-        {
-            无方向要求 = 0,
-            正前 = 1,
-            正后方 = 2,
-            H = 10,
-            FJ = 20,
-            LJ = 30,
-            DJ = 40,
-            HDB = 50,
-            HJ = 60,
-            HJDB = 70,
-            HJFJ = 80,
-            LJDB = 90,
-            HJFJDB = 100,
-            ZH = 110,
-            ZHDB = 120,
-            ZLJ = 130,
-            ZLJDB = 140,
-            ZHE = 150,
-            ZHEDB = 160,
-            FJH = 170,
-            FJHDB = 180,
-            CH = 190,
-            CHDB = 200,
-            CHJ = 210,
-            CHJFJ = 220,
-            CHJDB = 230,
-            CHJFJDB = 240
-        }
-
     }
-
+    /// <summary>
+    /// Row 8 values of a chart map to these members for display in the GK list.
+    /// </summary>
+    internal enum LiftGK
+    {
+        无方向要求 = 0,
+        正前 = 1,
+        正后方 = 2,
+        H = 10,
+        FJ = 20,
+        LJ = 30,
+        DJ = 40,
+        HDB = 50,
+        HJ = 60,
+        HJDB = 70,
+        HJFJ = 80,
+        LJDB = 90,
+        HJFJDB = 100,
+        ZH = 110,
+        ZHDB = 120,
+        ZLJ = 130,
+        ZLJDB = 140,
+        ZHE = 150,
+        ZHEDB = 160,
+        FJH = 170,
+        FJHDB = 180,
+        CH = 190,
+        CHDB = 200,
+        CHJ = 210,
+        CHJFJ = 220,
+        CHJDB = 230,
+        CHJFJDB = 240
+    }
 }
