@@ -21,6 +21,7 @@ namespace 吊装助理
             this.工机具清单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CAD查看ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.钢丝绳ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.单位换算ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -40,6 +41,7 @@ namespace 吊装助理
             this.工机具清单ToolStripMenuItem,
             this.CAD查看ToolStripMenuItem,
             this.钢丝绳ToolStripMenuItem,
+            this.单位换算ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -75,6 +77,12 @@ namespace 吊装助理
             this.钢丝绳ToolStripMenuItem.Name = "钢丝绳ToolStripMenuItem";
             this.钢丝绳ToolStripMenuItem.Text = "钢丝绳选型";
             this.钢丝绳ToolStripMenuItem.Click += new System.EventHandler(this.钢丝绳ToolStripMenuItem_Click);
+            // 
+            // 单位换算ToolStripMenuItem
+            // 
+            this.单位换算ToolStripMenuItem.Name = "单位换算ToolStripMenuItem";
+            this.单位换算ToolStripMenuItem.Text = "单位换算";
+            this.单位换算ToolStripMenuItem.Click += new System.EventHandler(this.单位换算ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -148,6 +156,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 工机具清单ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem CAD查看ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 钢丝绳ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 单位换算ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

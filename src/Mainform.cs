@@ -54,6 +54,11 @@ namespace 吊装助理
             OpenChild(new Rope());
         }
 
+        private void 单位换算ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new UnitConvert());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
