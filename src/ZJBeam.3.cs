@@ -209,7 +209,7 @@ namespace 吊装助理
                 else if (list2.Contains(comboBox23.Text))
                 {
 
-                    wdsj.FindQb fi = new wdsj.FindQb();
+                    FindQb fi = new FindQb();
                     fi.FindQ(H, xs, 钢号修正系数);
                     ql = fi.φb;
                     if (ql > 0.6)

@@ -2,22 +2,10 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting;
-using WW.Actions;
-using WW.Cad.Base;
-using WW.Cad.IO;
-using WW.Cad.Model;
-using WW.Cad.Model.Entities;
-using WW.Cad.Model.Tables;
-using WW.Cad.Preview;
-using WW.Drawing;
-using WW.Math;
-using wwDrawing = WW.Drawing;
-using wwMath = WW.Math;
 using System.Drawing;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
-using WW.Draw;
 
 namespace 吊装助理
 {

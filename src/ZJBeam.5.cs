@@ -1,20 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WW.Cad.Model.Entities;
-using WW.Cad.Drawing.GDI;
-using WW.Cad.Drawing;
-using WW.Cad.Model;
-using WW.Cad.IO;
-using WW.Drawing.Printing;
-using WW.Math;
-using WW.Math.Geometry;
-using WW.Cad.Base;
-using WW.Cad.Model.Tables;
 using 吊装助理;
-using WW.Cad.Controls;
-using WW.Cad.Commands;
-using WW.Xml;
 
 
 namespace 吊装助理

@@ -1,17 +1,9 @@
-using Spire.Doc;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Threading;
 using System.Windows.Forms;
-using WW.Cad.Base;
-using WW.Cad.Drawing;
-using WW.Cad.Drawing.GDI;
-using WW.Cad.IO;
-using WW.Drawing;
-using WW.Drawing.Printing;
-using BMap.NET;
 
 namespace 吊装助理
 {
