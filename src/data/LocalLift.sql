@@ -1,0 +1,5 @@
+CREATE TABLE MangeLifts (ID INTEGER PRIMARY KEY, Project TEXT, Factory TEXT, Type TEXT, StartDate DATETIME, EndDate DATETIME, PriceMethod TEXT, PriceType TEXT, Price DOUBLE, ChangePostionPrice DOUBLE, OtherPrice DOUBLE, TotalPrice DOUBLE, Address TEXT, Lng DOUBLE, Lat DOUBLE, Mark TEXT, HireCompay TEXT, OwerCompay TEXT, FileLocal TEXT, xuhao INTEGER, NetID TEXT, IsShow TEXT DEFAULT 'True', ContactName TEXT, Phone TEXT);
+INSERT INTO MangeLifts VALUES (1, '示例反应器吊装', '示例化工厂', '履带吊', '2024-05-06', '2024-05-10', '台班', '包月', 12000, 3000, 500, 15500, '示例市工业园1号', 116.397, 39.908, '夜间作业', '示例建设公司', '示例吊装公司', '', 1, '', 'True', '张工', '13800000001');
+INSERT INTO MangeLifts VALUES (2, '示例储罐吊装', '示例石化厂', '汽车吊', '2024-06-01', '2024-06-03', '包干', '按吨位', 8000, 1500, 0, 9500, '示例市港区2号', 121.473, 31.230, '', '示例安装公司', '示例吊装公司', '', 2, '', 'True', '王工', '13800000002');
+CREATE TABLE SetLiftMap (ID INTEGER PRIMARY KEY, WorkContent TEXT, IsSec TEXT, Mima TEXT, IsChuZhu TEXT, CompanyName TEXT, ContactName TEXT, Phone TEXT, Mark TEXT);
+INSERT INTO SetLiftMap VALUES (1, '设备吊装', 'False', '', 'True', '示例吊装公司', '李工', '13900000000', '');
