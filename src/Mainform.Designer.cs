@@ -22,6 +22,7 @@ namespace 吊装助理
             this.CAD查看ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.钢丝绳ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.单位换算ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.吊装任务管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -42,6 +43,7 @@ namespace 吊装助理
             this.CAD查看ToolStripMenuItem,
             this.钢丝绳ToolStripMenuItem,
             this.单位换算ToolStripMenuItem,
+            this.吊装任务管理ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -83,6 +85,12 @@ namespace 吊装助理
             this.单位换算ToolStripMenuItem.Name = "单位换算ToolStripMenuItem";
             this.单位换算ToolStripMenuItem.Text = "单位换算";
             this.单位换算ToolStripMenuItem.Click += new System.EventHandler(this.单位换算ToolStripMenuItem_Click);
+            // 
+            // 吊装任务管理ToolStripMenuItem
+            // 
+            this.吊装任务管理ToolStripMenuItem.Name = "吊装任务管理ToolStripMenuItem";
+            this.吊装任务管理ToolStripMenuItem.Text = "吊装任务管理";
+            this.吊装任务管理ToolStripMenuItem.Click += new System.EventHandler(this.吊装任务管理ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -157,6 +165,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem CAD查看ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 钢丝绳ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 单位换算ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 吊装任务管理ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

@@ -59,6 +59,11 @@ namespace 吊装助理
             OpenChild(new UnitConvert());
         }
 
+        private void 吊装任务管理ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new BLiftManage());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
