@@ -343,10 +343,10 @@ namespace 吊装助理
             try
             {
                 ReadProjectinf();
-                Func_tabPageShowORHide(tabControl2, tabPage7, false);
-                Func_tabPageShowORHide(tabControl3, tabPage2, false);
-                Func_tabPageShowORHide(tabControl4, tabPage3, false);
-                Func_tabPageShowORHide(tabControl5, tabPage9, false);
+                ZJBeam.Func_tabPageShowORHide(tabControl2, tabPage7, false);
+                ZJBeam.Func_tabPageShowORHide(tabControl3, tabPage2, false);
+                ZJBeam.Func_tabPageShowORHide(tabControl4, tabPage3, false);
+                ZJBeam.Func_tabPageShowORHide(tabControl5, tabPage9, false);
 
                 // 首页显示等
                 int width = Screen.PrimaryScreen.Bounds.Width;
@@ -1002,6 +1002,12 @@ namespace 吊装助理
             }
             CalFL();
             ShacklesCX(Convert.ToDouble(F));
+        }
+
+        private void comboBox23_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            PHBeamData phbd = new PHBeamData();
+            phbd.ReadSec(comboBox23, comboBox24);
         }
     }
 }
