@@ -86,7 +86,7 @@ namespace 吊装助理
         {
             this.SuspendLayout();
             this.numericUpDown29 = AddNumber("构件重量(t)", 5, 10000, 1, 2);
-            this.numericUpDown31 = AddNumber("动载系数Gx", 32, 10, 1.1m, 2);
+            this.numericUpDown31 = AddNumber("动载系数Gx", 32, 10000, 1.1m, 2);
             this.numericUpDown30 = AddNumber("分力系数KZ", 59, 10, 1, 2);
             this.numericUpDown28 = AddNumber("吊索夹角(°)", 86, 89, 0, 0);
             this.radioButton1 = new RadioButton { Text = "国标卸扣", Location = new Point(5, 113), AutoSize = true, Checked = true };
