@@ -23,6 +23,7 @@ namespace 吊装助理
             this.钢丝绳ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.单位换算ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.吊装任务管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.截面库ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -44,6 +45,7 @@ namespace 吊装助理
             this.钢丝绳ToolStripMenuItem,
             this.单位换算ToolStripMenuItem,
             this.吊装任务管理ToolStripMenuItem,
+            this.截面库ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -91,6 +93,12 @@ namespace 吊装助理
             this.吊装任务管理ToolStripMenuItem.Name = "吊装任务管理ToolStripMenuItem";
             this.吊装任务管理ToolStripMenuItem.Text = "吊装任务管理";
             this.吊装任务管理ToolStripMenuItem.Click += new System.EventHandler(this.吊装任务管理ToolStripMenuItem_Click);
+            // 
+            // 截面库ToolStripMenuItem
+            // 
+            this.截面库ToolStripMenuItem.Name = "截面库ToolStripMenuItem";
+            this.截面库ToolStripMenuItem.Text = "截面库";
+            this.截面库ToolStripMenuItem.Click += new System.EventHandler(this.截面库ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -166,6 +174,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 钢丝绳ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 单位换算ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 吊装任务管理ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 截面库ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

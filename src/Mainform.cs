@@ -64,6 +64,11 @@ namespace 吊装助理
             OpenChild(new BLiftManage());
         }
 
+        private void 截面库ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new SecLibrary());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
