@@ -525,6 +525,7 @@ namespace 吊装助理
             "桁架臂履带起重机"});
             this.comboBox2.Location = new System.Drawing.Point(80, 5);
             this.comboBox2.Name = "comboBox2";
+            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             this.comboBox2.Size = new System.Drawing.Size(150, 20);
             // 
             // label44
@@ -545,6 +546,7 @@ namespace 吊装助理
             "其他"});
             this.comboBox3.Location = new System.Drawing.Point(286, 5);
             this.comboBox3.Name = "comboBox3";
+            this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             this.comboBox3.Size = new System.Drawing.Size(130, 20);
             // 
             // panel4
@@ -1068,6 +1070,7 @@ namespace 吊装助理
             // 
             this.comboBox1.Location = new System.Drawing.Point(139, 6);
             this.comboBox1.Name = "comboBox1";
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             this.comboBox1.Size = new System.Drawing.Size(100, 20);
             // 
             // label136
@@ -1081,6 +1084,7 @@ namespace 吊装助理
             // 
             this.comboBox4.Location = new System.Drawing.Point(383, 6);
             this.comboBox4.Name = "comboBox4";
+            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             this.comboBox4.Size = new System.Drawing.Size(80, 20);
             // 
             // label152
@@ -1121,6 +1125,7 @@ namespace 吊装助理
             // 
             this.comboBox7.Location = new System.Drawing.Point(383, 33);
             this.comboBox7.Name = "comboBox7";
+            this.comboBox7.SelectedIndexChanged += new System.EventHandler(this.comboBox7_SelectedIndexChanged);
             this.comboBox7.Size = new System.Drawing.Size(80, 20);
             // 
             // label151
@@ -1227,6 +1232,7 @@ namespace 吊装助理
             // 
             this.comboBox14.Location = new System.Drawing.Point(383, 114);
             this.comboBox14.Name = "comboBox14";
+            this.comboBox14.SelectedIndexChanged += new System.EventHandler(this.comboBox14_SelectedIndexChanged);
             this.comboBox14.Size = new System.Drawing.Size(80, 20);
             // 
             // label40
@@ -1474,7 +1480,6 @@ namespace 吊装助理
             // 
             this.numericUpDown29.DecimalPlaces = 2;
             this.numericUpDown29.Location = new System.Drawing.Point(106, 9);
-            this.numericUpDown29.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown29.Name = "numericUpDown29";
             this.numericUpDown29.Size = new System.Drawing.Size(70, 21);
             // 
@@ -1496,7 +1501,6 @@ namespace 吊装助理
             // 
             this.numericUpDown30.DecimalPlaces = 2;
             this.numericUpDown30.Location = new System.Drawing.Point(350, 9);
-            this.numericUpDown30.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown30.Name = "numericUpDown30";
             this.numericUpDown30.Size = new System.Drawing.Size(70, 21);
             // 
@@ -1518,7 +1522,6 @@ namespace 吊装助理
             // 
             this.numericUpDown31.DecimalPlaces = 2;
             this.numericUpDown31.Location = new System.Drawing.Point(106, 36);
-            this.numericUpDown31.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown31.Name = "numericUpDown31";
             this.numericUpDown31.Size = new System.Drawing.Size(70, 21);
             // 
@@ -1540,7 +1543,6 @@ namespace 吊装助理
             // 
             this.numericUpDown34.DecimalPlaces = 2;
             this.numericUpDown34.Location = new System.Drawing.Point(350, 36);
-            this.numericUpDown34.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown34.Name = "numericUpDown34";
             this.numericUpDown34.Size = new System.Drawing.Size(70, 21);
             // 
@@ -1562,7 +1564,6 @@ namespace 吊装助理
             // 
             this.numericUpDown35.DecimalPlaces = 2;
             this.numericUpDown35.Location = new System.Drawing.Point(106, 63);
-            this.numericUpDown35.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown35.Name = "numericUpDown35";
             this.numericUpDown35.Size = new System.Drawing.Size(70, 21);
             // 
@@ -3117,6 +3118,7 @@ namespace 吊装助理
             this.Controls.Add(this.tabControl1);
             this.Name = "Liftingparameter";
             this.Text = "起重机选型";
+            this.Load += new System.EventHandler(this.Liftingparameter_Load);
             this.RowMenuStrip.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
