@@ -1413,8 +1413,9 @@ namespace 吊装助理
             // 
             this.button5.Location = new System.Drawing.Point(3, 249);
             this.button5.Name = "button5";
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             this.button5.Size = new System.Drawing.Size(96, 25);
-            this.button5.Text = "外形尺寸图";
+            this.button5.Text = "吊装示意图";
             // 
             // button20
             // 
@@ -1480,7 +1481,10 @@ namespace 吊装助理
             // 
             this.numericUpDown29.DecimalPlaces = 2;
             this.numericUpDown29.Location = new System.Drawing.Point(106, 9);
+            this.numericUpDown29.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown29.Name = "numericUpDown29";
+            this.numericUpDown29.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown29.Value = new decimal(new int[] { 3, 0, 0, 0 });
             this.numericUpDown29.Size = new System.Drawing.Size(70, 21);
             // 
             // label96
@@ -1501,7 +1505,10 @@ namespace 吊装助理
             // 
             this.numericUpDown30.DecimalPlaces = 2;
             this.numericUpDown30.Location = new System.Drawing.Point(350, 9);
+            this.numericUpDown30.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown30.Name = "numericUpDown30";
+            this.numericUpDown30.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown30.Value = new decimal(new int[] { 2, 0, 0, 0 });
             this.numericUpDown30.Size = new System.Drawing.Size(70, 21);
             // 
             // label97
@@ -1522,7 +1529,10 @@ namespace 吊装助理
             // 
             this.numericUpDown31.DecimalPlaces = 2;
             this.numericUpDown31.Location = new System.Drawing.Point(106, 36);
+            this.numericUpDown31.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown31.Name = "numericUpDown31";
+            this.numericUpDown31.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown31.Value = new decimal(new int[] { 2, 0, 0, 0 });
             this.numericUpDown31.Size = new System.Drawing.Size(70, 21);
             // 
             // label105
@@ -1543,7 +1553,10 @@ namespace 吊装助理
             // 
             this.numericUpDown34.DecimalPlaces = 2;
             this.numericUpDown34.Location = new System.Drawing.Point(350, 36);
+            this.numericUpDown34.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown34.Name = "numericUpDown34";
+            this.numericUpDown34.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown34.Value = new decimal(new int[] { 5, 0, 0, 65536 });
             this.numericUpDown34.Size = new System.Drawing.Size(70, 21);
             // 
             // label104
@@ -1564,7 +1577,10 @@ namespace 吊装助理
             // 
             this.numericUpDown35.DecimalPlaces = 2;
             this.numericUpDown35.Location = new System.Drawing.Point(106, 63);
+            this.numericUpDown35.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown35.Name = "numericUpDown35";
+            this.numericUpDown35.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown35.Value = new decimal(new int[] { 6, 0, 0, 0 });
             this.numericUpDown35.Size = new System.Drawing.Size(70, 21);
             // 
             // label102
@@ -1587,12 +1603,14 @@ namespace 吊装助理
             this.numericUpDown36.Location = new System.Drawing.Point(350, 63);
             this.numericUpDown36.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
             this.numericUpDown36.Name = "numericUpDown36";
+            this.numericUpDown36.Value = new decimal(new int[] { 90, 0, 0, 0 });
             this.numericUpDown36.Size = new System.Drawing.Size(70, 21);
             // 
             // button22
             // 
             this.button22.Location = new System.Drawing.Point(6, 96);
             this.button22.Name = "button22";
+            this.button22.Click += new System.EventHandler(this.button22_Click);
             this.button22.Size = new System.Drawing.Size(96, 25);
             this.button22.Text = "索具图";
             // 
@@ -1615,6 +1633,7 @@ namespace 吊装助理
             // 
             this.button27.Location = new System.Drawing.Point(120, 4);
             this.button27.Name = "button27";
+            this.button27.Click += new System.EventHandler(this.button27_Click);
             this.button27.Size = new System.Drawing.Size(96, 25);
             this.button27.Text = "保存图纸";
             // 
@@ -1770,6 +1789,7 @@ namespace 吊装助理
             // 
             this.button18.Location = new System.Drawing.Point(356, 60);
             this.button18.Name = "button18";
+            this.button18.Click += new System.EventHandler(this.button18_Click);
             this.button18.Size = new System.Drawing.Size(66, 25);
             this.button18.Text = "立面图";
             // 
@@ -1777,6 +1797,7 @@ namespace 吊装助理
             // 
             this.button21.Location = new System.Drawing.Point(426, 60);
             this.button21.Name = "button21";
+            this.button21.Click += new System.EventHandler(this.button21_Click);
             this.button21.Size = new System.Drawing.Size(66, 25);
             this.button21.Text = "平面图";
             // 

@@ -102,7 +102,7 @@ namespace netDxf.Entities
         public AlignedDimension(Line referenceLine, double offset, DimensionStyle style) : base(style, 1)
         {
             p1 = referenceLine.Start; p2 = referenceLine.End;
-            Vector2 n = p2.Sub(p1).Unit.Perp;
+            Vector2 n = p2.Sub(p1).Length > 0 ? p2.Sub(p1).Unit.Perp : new Vector2(0, 0);
             a = p1.Add(n, offset); b = p2.Add(n, offset);
         }
         internal override string Build(List<EntityObject> e, out Vector2 text, out double angle)
