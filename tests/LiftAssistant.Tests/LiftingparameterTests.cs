@@ -256,6 +256,7 @@ namespace LiftAssistant.Tests
             Assert.Contains("Pz = (G1+G2+G3+G4)×9.8/((B+2z×tanθ)×(l+2z×tanθ)) = 40.57 kPa", text);
             Assert.Contains("持力层压强", text);
             CloseViewers();
+            Directory.Delete(Path.Combine(Application.StartupPath, "CalReport"), true);
             f.Close();
         }
 
