@@ -19,7 +19,7 @@ namespace 吊装助理
             d.h1 = h1; d.h2 = h2; d.h3 = h3; d.h4 = h4;
             d.CarL = CarL; d.CarW = CarW; d.CarZL = CarZL; d.CarZW = CarZW; d.RotateWR = Convert.ToDouble(textBox22.Text);
             d.WL1 = d.ZL1 = (double)numericUpDown29.Value; d.WW1 = d.ZW1 = d.SW2 = (double)numericUpDown30.Value; d.WH1 = h3; d.SH2 = h4;
-            d.Isbz = checkBox1.Checked; d.ZH3 = H1; d.ZLX = R - L1; d.ZL3 = (double)numericUpDown31.Value; d.ZW3 = (double)numericUpDown34.Value;
+            d.Isbz = checkBox1.Checked; d.ZH3 = (double)numericUpDown11.Value; d.ZLX = R - (double)numericUpDown12.Value; d.ZL3 = (double)numericUpDown31.Value; d.ZW3 = (double)numericUpDown34.Value;
             d.QsR = (double)numericUpDown35.Value; d.Qsj = (double)numericUpDown36.Value;
             d.IsshowZg = d.IsshowFg = checkBox5.Checked;
             d.Diaogou01T = comboBox14.Text;
@@ -77,7 +77,7 @@ namespace 吊装助理
                 w.BiL = d.L * 1000; w.a = d.a1; w.BiW = BiW * 1000; w.E = E * 1000; w.E1 = d.E1 * 1000; w.L0 = L0 * 1000; w.R = R * 1000;
                 w.f = f * 1000; w.g = g * 1000; w.h1 = h1 * 1000; w.h2 = h2 * 1000; w.h3 = h3 * 1000; w.h4 = h4 * 1000;
                 w.CarL = CarL * 1000; w.CarW = CarW * 1000; w.CarH = CarH * 1000; w.CarZL = CarZL * 1000; w.CarZW = CarZW * 1000; w.RotateWR = d.RotateWR * 1000;
-                w.Isbz = d.Isbz; w.H1 = H1 * 1000; w.L1 = L1 * 1000;
+                w.Isbz = d.Isbz; w.H1 = d.ZH3 * 1000; w.L1 = (R - d.ZLX) * 1000;
                 w.g2 = Convert.ToDouble(textBox4.Text) * 1000; w.h0 = Convert.ToDouble(textBox12.Text) * 1000; w.Hz = Convert.ToDouble(textBox13.Text) * 1000;
                 if (textBox11.Text != "") w.g1 = Convert.ToDouble(textBox11.Text) * 1000;
                 w.R0 = d.QsR * 1000; w.a4 = -d.Qsj;
