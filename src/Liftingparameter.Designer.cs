@@ -525,6 +525,7 @@ namespace 吊装助理
             "桁架臂履带起重机"});
             this.comboBox2.Location = new System.Drawing.Point(80, 5);
             this.comboBox2.Name = "comboBox2";
+            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             this.comboBox2.Size = new System.Drawing.Size(150, 20);
             // 
             // label44
@@ -545,6 +546,7 @@ namespace 吊装助理
             "其他"});
             this.comboBox3.Location = new System.Drawing.Point(286, 5);
             this.comboBox3.Name = "comboBox3";
+            this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             this.comboBox3.Size = new System.Drawing.Size(130, 20);
             // 
             // panel4
@@ -1068,6 +1070,7 @@ namespace 吊装助理
             // 
             this.comboBox1.Location = new System.Drawing.Point(139, 6);
             this.comboBox1.Name = "comboBox1";
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             this.comboBox1.Size = new System.Drawing.Size(100, 20);
             // 
             // label136
@@ -1081,6 +1084,7 @@ namespace 吊装助理
             // 
             this.comboBox4.Location = new System.Drawing.Point(383, 6);
             this.comboBox4.Name = "comboBox4";
+            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             this.comboBox4.Size = new System.Drawing.Size(80, 20);
             // 
             // label152
@@ -1121,6 +1125,7 @@ namespace 吊装助理
             // 
             this.comboBox7.Location = new System.Drawing.Point(383, 33);
             this.comboBox7.Name = "comboBox7";
+            this.comboBox7.SelectedIndexChanged += new System.EventHandler(this.comboBox7_SelectedIndexChanged);
             this.comboBox7.Size = new System.Drawing.Size(80, 20);
             // 
             // label151
@@ -1227,6 +1232,7 @@ namespace 吊装助理
             // 
             this.comboBox14.Location = new System.Drawing.Point(383, 114);
             this.comboBox14.Name = "comboBox14";
+            this.comboBox14.SelectedIndexChanged += new System.EventHandler(this.comboBox14_SelectedIndexChanged);
             this.comboBox14.Size = new System.Drawing.Size(80, 20);
             // 
             // label40
@@ -1407,8 +1413,9 @@ namespace 吊装助理
             // 
             this.button5.Location = new System.Drawing.Point(3, 249);
             this.button5.Name = "button5";
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             this.button5.Size = new System.Drawing.Size(96, 25);
-            this.button5.Text = "外形尺寸图";
+            this.button5.Text = "吊装示意图";
             // 
             // button20
             // 
@@ -1476,6 +1483,8 @@ namespace 吊装助理
             this.numericUpDown29.Location = new System.Drawing.Point(106, 9);
             this.numericUpDown29.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown29.Name = "numericUpDown29";
+            this.numericUpDown29.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown29.Value = new decimal(new int[] { 3, 0, 0, 0 });
             this.numericUpDown29.Size = new System.Drawing.Size(70, 21);
             // 
             // label96
@@ -1498,6 +1507,8 @@ namespace 吊装助理
             this.numericUpDown30.Location = new System.Drawing.Point(350, 9);
             this.numericUpDown30.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown30.Name = "numericUpDown30";
+            this.numericUpDown30.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown30.Value = new decimal(new int[] { 2, 0, 0, 0 });
             this.numericUpDown30.Size = new System.Drawing.Size(70, 21);
             // 
             // label97
@@ -1520,6 +1531,8 @@ namespace 吊装助理
             this.numericUpDown31.Location = new System.Drawing.Point(106, 36);
             this.numericUpDown31.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown31.Name = "numericUpDown31";
+            this.numericUpDown31.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown31.Value = new decimal(new int[] { 2, 0, 0, 0 });
             this.numericUpDown31.Size = new System.Drawing.Size(70, 21);
             // 
             // label105
@@ -1542,6 +1555,8 @@ namespace 吊装助理
             this.numericUpDown34.Location = new System.Drawing.Point(350, 36);
             this.numericUpDown34.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown34.Name = "numericUpDown34";
+            this.numericUpDown34.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numericUpDown34.Value = new decimal(new int[] { 5, 0, 0, 65536 });
             this.numericUpDown34.Size = new System.Drawing.Size(70, 21);
             // 
             // label104
@@ -1564,6 +1579,8 @@ namespace 吊装助理
             this.numericUpDown35.Location = new System.Drawing.Point(106, 63);
             this.numericUpDown35.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown35.Name = "numericUpDown35";
+            this.numericUpDown35.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown35.Value = new decimal(new int[] { 6, 0, 0, 0 });
             this.numericUpDown35.Size = new System.Drawing.Size(70, 21);
             // 
             // label102
@@ -1586,12 +1603,14 @@ namespace 吊装助理
             this.numericUpDown36.Location = new System.Drawing.Point(350, 63);
             this.numericUpDown36.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
             this.numericUpDown36.Name = "numericUpDown36";
+            this.numericUpDown36.Value = new decimal(new int[] { 90, 0, 0, 0 });
             this.numericUpDown36.Size = new System.Drawing.Size(70, 21);
             // 
             // button22
             // 
             this.button22.Location = new System.Drawing.Point(6, 96);
             this.button22.Name = "button22";
+            this.button22.Click += new System.EventHandler(this.button22_Click);
             this.button22.Size = new System.Drawing.Size(96, 25);
             this.button22.Text = "索具图";
             // 
@@ -1614,6 +1633,7 @@ namespace 吊装助理
             // 
             this.button27.Location = new System.Drawing.Point(120, 4);
             this.button27.Name = "button27";
+            this.button27.Click += new System.EventHandler(this.button27_Click);
             this.button27.Size = new System.Drawing.Size(96, 25);
             this.button27.Text = "保存图纸";
             // 
@@ -1769,6 +1789,7 @@ namespace 吊装助理
             // 
             this.button18.Location = new System.Drawing.Point(356, 60);
             this.button18.Name = "button18";
+            this.button18.Click += new System.EventHandler(this.button18_Click);
             this.button18.Size = new System.Drawing.Size(66, 25);
             this.button18.Text = "立面图";
             // 
@@ -1776,6 +1797,7 @@ namespace 吊装助理
             // 
             this.button21.Location = new System.Drawing.Point(426, 60);
             this.button21.Name = "button21";
+            this.button21.Click += new System.EventHandler(this.button21_Click);
             this.button21.Size = new System.Drawing.Size(66, 25);
             this.button21.Text = "平面图";
             // 
@@ -3117,6 +3139,7 @@ namespace 吊装助理
             this.Controls.Add(this.tabControl1);
             this.Name = "Liftingparameter";
             this.Text = "起重机选型";
+            this.Load += new System.EventHandler(this.Liftingparameter_Load);
             this.RowMenuStrip.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
