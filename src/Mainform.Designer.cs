@@ -24,6 +24,8 @@ namespace 吊装助理
             this.单位换算ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.吊装任务管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.截面库ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.起重机选型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.吊耳设计ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -46,6 +48,8 @@ namespace 吊装助理
             this.单位换算ToolStripMenuItem,
             this.吊装任务管理ToolStripMenuItem,
             this.截面库ToolStripMenuItem,
+            this.起重机选型ToolStripMenuItem,
+            this.吊耳设计ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -99,6 +103,18 @@ namespace 吊装助理
             this.截面库ToolStripMenuItem.Name = "截面库ToolStripMenuItem";
             this.截面库ToolStripMenuItem.Text = "截面库";
             this.截面库ToolStripMenuItem.Click += new System.EventHandler(this.截面库ToolStripMenuItem_Click);
+            // 
+            // 起重机选型ToolStripMenuItem
+            // 
+            this.起重机选型ToolStripMenuItem.Name = "起重机选型ToolStripMenuItem";
+            this.起重机选型ToolStripMenuItem.Text = "起重机选型";
+            this.起重机选型ToolStripMenuItem.Click += new System.EventHandler(this.起重机选型ToolStripMenuItem_Click);
+            // 
+            // 吊耳设计ToolStripMenuItem
+            // 
+            this.吊耳设计ToolStripMenuItem.Name = "吊耳设计ToolStripMenuItem";
+            this.吊耳设计ToolStripMenuItem.Text = "吊耳设计";
+            this.吊耳设计ToolStripMenuItem.Click += new System.EventHandler(this.吊耳设计ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -175,6 +191,8 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 单位换算ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 吊装任务管理ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 截面库ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 起重机选型ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 吊耳设计ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

@@ -69,6 +69,16 @@ namespace 吊装助理
             OpenChild(new SecLibrary());
         }
 
+        private void 起重机选型ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new Liftingparameter());
+        }
+
+        private void 吊耳设计ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new Liftingeye());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
