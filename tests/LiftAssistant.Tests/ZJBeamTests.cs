@@ -1,0 +1,135 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using 吊装助理;
+
+namespace LiftAssistant.Tests
+{
+    public class ZJBeamTests
+    {
+        private static ZJBeam Open()
+        {
+            Data.Fresh();
+            ZJBeam f = null;
+            Ui.CloseBoxes(() => { f = new ZJBeam(); f.Show(); });
+            return f;
+        }
+
+        private static T C<T>(ZJBeam f, string name) => Ui.Field<T>(f, name);
+
+        private static void Click(ZJBeam f, string handler) => Ui.Call(f, handler, null, EventArgs.Empty);
+
+        [Fact]
+        public void SlingGeometryFromArrangement()
+        {
+            var f = Open();
+            // 单吊点，B = 1000，H = 2000：e1 = atan(2) = 63.43°，Fy = 1.1×3 = 3.3 t，N = F·cos e1 = 1.65 t；
+            // 两端固接，a = b = 1 m：My = 2·3.3·1·1/2³ = 0.825 t·m
+            Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "numericUpDown13").Value = 3));
+            Assert.Equal(3m, C<NumericUpDown>(f, "nump1").Value);
+            Assert.Equal(63.43, (double)C<NumericUpDown>(f, "numericUpDown1").Value, 2);
+            Assert.Equal(3.3, (double)C<NumericUpDown>(f, "numericUpDown22").Value, 3);
+            Assert.Equal(1.65, (double)C<NumericUpDown>(f, "numericUpDown21").Value, 3);
+            Assert.Equal(0.825, (double)C<NumericUpDown>(f, "numericUpDown26").Value, 3);
+            Assert.Equal(2m, C<NumericUpDown>(f, "numericUpDown70").Value);
+            Assert.Equal("F = 3.69 t", C<Label>(f, "label118").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ShacklesForGbShtAndUs()
+        {
+            var f = Open();
+            Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "nump1").Value = 3));
+            Assert.Equal("3.30", C<TextBox>(f, "textBox1").Text);
+            Assert.Equal("D型卸扣", C<ComboBox>(f, "cbxklx").Text);
+            Assert.Equal("S(6)", C<ComboBox>(f, "cbxkqd").Text);
+            // F = 1.1×3 = 3.3 t：GB D 型 S(6) 取 5 t，销轴 20 mm；SH/T 3515 弓型 S(6) 取 5 t；美标 G209 取 4.75 t
+            Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
+            Assert.Equal("20", C<TextBox>(f, "textBox4").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "cbxklx").SelectedIndex = 3));
+            Assert.Equal("弓型-SHT3515", C<ComboBox>(f, "cbxklx").Text);
+            Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<RadioButton>(f, "rbmbxk").Checked = true));
+            Assert.Equal("G209(BW)", C<ComboBox>(f, "cbmbxk").Text);
+            Assert.Equal("4.75", C<ComboBox>(f, "comboBox2").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void SecondLugDesignAndReport()
+        {
+            var f = Open();
+            C<CheckBox>(f, "checkBox3").Checked = false;
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button32_Click")));
+            // 5 t × k2 1 × k1 1.1 = 5.5 t：GB D 型 S(6) 8 t 卸扣孔径 28 mm
+            Assert.Equal(28m, C<NumericUpDown>(f, "numericUpDown9").Value);
+            Assert.Equal("5.50", C<TextBox>(f, "textBox13").Text);
+            string cj = C<TextBox>(f, "textBox17").Text;
+            Assert.Equal(Color.LightGreen, C<TextBox>(f, "textBox17").BackColor);
+            Assert.Contains("满足", C<RichTextBox>(f, "richTextBox2").Text);
+            Assert.Contains(Ui.CloseBoxes(() => Click(f, "button31_Click_1")), t => t.Contains("此功能需注册后使用"));
+            Users.Isdenglu = true;
+            try { Assert.Empty(Ui.CloseBoxes(() => Click(f, "button31_Click_1"))); }
+            finally { Users.Isdenglu = false; }
+            string report = Ui.ReportText();
+            Assert.Contains("单板吊耳计算报告", report);
+            Assert.Contains("板厚 T = " + C<NumericUpDown>(f, "numericUpDown11").Value + " mm，孔径 d = 28 mm", report);
+            Assert.Contains("= " + cj + " MPa ≤", report);
+            Assert.Contains(C<RichTextBox>(f, "richTextBox2").Lines[1], report);
+            f.Close();
+        }
+
+        [Fact]
+        public void AddToList()
+        {
+            var f = Open();
+            Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "nump1").Value = 3));
+            Assert.Contains(Ui.CloseBoxes(() => Click(f, "button17_Click")), t => t == "ZL-3.00 T 已添加到工机具清单。");
+            var grid = new DataGridView { ColumnCount = 9 };
+            Assert.Empty(Ui.CloseBoxes(() => new LiftListData().ReadList("LiftList", grid)));
+            Assert.Equal("组件梁", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("ZL-3.00 T ", grid.Rows[0].Cells[2].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void ReferencePicturesAndPdfs()
+        {
+            var f = Open();
+            Assert.Empty(Ui.CloseBoxes(() =>
+            {
+                Click(f, "button34_Click");
+                Click(f, "button7_Click");
+                Click(f, "button12_Click_1");
+            }));
+            var x = Application.OpenForms.OfType<XZshow>().Single();
+            Assert.Equal("吊具级别分类", x.Text);
+            var pdfs = Application.OpenForms.OfType<PdfView>().Select(p => p.Text).ToList();
+            Assert.Equal(new[] { "PDF查看：长细比容许值.bz", "PDF查看：截面塑性发展系数.pdf" }, pdfs);
+            foreach (var w in Application.OpenForms.OfType<Form>().Where(w => w != f).ToList()) w.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void UnregisteredLimits()
+        {
+            var f = Open();
+            var boxes = Ui.CloseBoxes(() => C<NumericUpDown>(f, "numericUpDown13").Value = 6);
+            Assert.Contains(boxes, t => t.Contains("未注册版本，仅限小于5T吊耳设计"));
+            Assert.Equal(5m, C<NumericUpDown>(f, "numericUpDown13").Value);
+            C<NumericUpDown>(f, "numericUpDown22").Value = 6;
+            Assert.Contains(Ui.CloseBoxes(() => Click(f, "button3_Click")), t => t.Contains("未注册版本，仅限小于5T吊耳设计"));
+            Assert.Equal(5m, C<NumericUpDown>(f, "numericUpDown22").Value);
+            Assert.Contains(Ui.CloseBoxes(() => C<TabControl>(f, "tabControl1").SelectedIndex = 1), t => t.Contains("此功能需要注册"));
+            Assert.Equal(0, C<TabControl>(f, "tabControl1").SelectedIndex);
+            foreach (string h in new[] { "button1_Click", "button1_Click_1", "button2_Click" })
+                Assert.Contains(Ui.CloseBoxes(() => Click(f, h)), t => t.Contains("此功能需注册后使用"));
+            Assert.Null(Ui.ReportText());
+            f.Close();
+        }
+    }
+}
