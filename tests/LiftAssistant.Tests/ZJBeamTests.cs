@@ -14,7 +14,7 @@ namespace LiftAssistant.Tests
         {
             Data.Fresh();
             ZJBeam f = null;
-            Ui.CloseBoxes(() => { f = new ZJBeam(); f.Show(); });
+            Assert.Empty(Ui.CloseBoxes(() => { f = new ZJBeam(); f.Show(); }));
             return f;
         }
 
