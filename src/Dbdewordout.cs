@@ -16,7 +16,7 @@ namespace 吊装助理
         public double e1 = 0;//吊索与水平面夹角，度
         public double FL = 0;//吊耳拉力，吨
         public double F = 0;//焊脚尺寸
-        public double k = 0, k2 = 0;//动载系数、不均匀系数
+        public double k = 0, k2 = 0;//动载系数、安全系数
         public double jqh = 0;//加强环厚度
         public double cyxyyl = 0, klxyyl = 0, hfxyyl = 0, xylyl = 0, xyjyl = 0;//许用应力
         public double cyyl = 0, klyl = 0, hfyl = 0;//计算应力
@@ -55,14 +55,14 @@ namespace 吊装助理
                   (isJqh ? "加强环厚度 t = " + jqh + " mm\n" : "不设加强环\n") +
                   (rthj ? "焊缝：全熔透对接焊缝\n" : "焊缝：角焊缝，焊脚尺寸 hf = " + F + " mm\n") +
                   "荷载 P = " + P.ToString("0.00") + " 吨，夹角 e = " + e1.ToString("0.00") + "°\n吊耳拉力 FL = " + FL.ToString("0.00") +
-                  " 吨\n动载系数 k = " + k.ToString("0.00") + "，不均匀系数 k2 = " + k2.ToString("0.00") + "\n", 12, 0);
+                  " 吨\n动载系数 k = " + k.ToString("0.00") + "，安全系数 K = " + k2.ToString("0.00") + "\n", 12, 0);
             Write("3. 吊耳强度计算\n", 14, 1);
             Check("孔壁局部紧接承压应力 σcj = FL×k×9800/(d×" + t1 + ") = " + FL.ToString("0.00") + "×" + k.ToString("0.00") + "×9800/(" + d + "×" + t1v + ")", cyyl, cyxyyl);
             Check("孔壁抗拉应力 σck = σcj×(R²+r²)/(R²-r²)，R = " + R + "，r = " + r, klyl, klxyyl);
             if (isjmys)
             {
                 double A1 = 2 * a * T + (isJqh ? d * jqh * 2 : 0), A2 = a * T + (isJqh ? d / 2 * jqh * 2 : 0);
-                Write("Q = P×1000×k×k2×9.8 = " + Q.ToString("0.00") + " N，斜拉力 Q/sin(e) = " + Sl.ToString("0.00") + " N，水平力 Q×tan(90°-e) = " + Sh.ToString("0.00") + " N\n", 12, 0);
+                Write("Q = P×1000×k×K×9.8 = " + Q.ToString("0.00") + " N，斜拉力 Q/sin(e) = " + Sl.ToString("0.00") + " N，水平力 Q×tan(90°-e) = " + Sh.ToString("0.00") + " N\n", 12, 0);
                 Check("截面受拉应力 σ = " + Sl.ToString("0.00") + "/" + A1.ToString("0.00"), Sl / A1, xylyl);
                 Check("截面受剪应力 τ = " + Math.Max(Q, Sh).ToString("0.00") + "/" + A2.ToString("0.00"), Math.Max(Q, Sh) / A2, xyjyl);
             }

@@ -26,7 +26,7 @@ namespace LiftAssistant.Tests
         public void SlingGeometryFromArrangement()
         {
             var f = Open();
-            // 单吊点，B = 1000，H = 2000：e1 = atan(2) = 63.43°，Fy = 1.1×3 = 3.3 t，N = F·cos e1 = 1.65 t；
+            // 单吊点，B = 1000，H = 2000：e1 = atan(2) = 63.43°，Fy = 1.1×3 = 3.3 t，Fx = F·cos e1 = 1.65 t；
             // 两端固接，a = b = 1 m：My = 2·3.3·1·1/2³ = 0.825 t·m
             Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "numericUpDown13").Value = 3));
             Assert.Equal(3m, C<NumericUpDown>(f, "nump1").Value);
@@ -129,6 +129,130 @@ namespace LiftAssistant.Tests
             foreach (string h in new[] { "button1_Click", "button1_Click_1", "button2_Click" })
                 Assert.Contains(Ui.CloseBoxes(() => Click(f, h)), t => t.Contains("此功能需注册后使用"));
             Assert.Null(Ui.ReportText());
+            f.Close();
+        }
+
+        private static ZJBeam Designed()
+        {
+            var f = Open();
+            C<ComboBox>(f, "comboBox23").Text = "热轧普通工字钢";
+            Assert.Empty(Ui.CloseBoxes(() =>
+            {
+                C<NumericUpDown>(f, "numericUpDown13").Value = 3;
+                Click(f, "button3_Click");
+            }));
+            return f;
+        }
+
+        [Fact]
+        public void AutoDesign3tBeamInRolledIBeam()
+        {
+            var f = Designed();
+            // 2 m 固接梁，Mx = 0.825 t·m，My = 0.4125 t·m：较轻的 I14 验算不过，I18 通过
+            Assert.Equal("I18", C<ComboBox>(f, "comboBox24").Text);
+            Assert.Equal(10.7m, C<NumericUpDown>(f, "numericUpDown67").Value);
+            Assert.Equal("171.19", C<TextBox>(f, "textBox16").Text);
+            Assert.Equal(Color.LightGreen, C<RichTextBox>(f, "richpdjl").BackColor);
+            Assert.DoesNotContain("不满足", C<RichTextBox>(f, "richpdjl").Text);
+            Assert.Equal(22m, C<NumericUpDown>(f, "numd1").Value);
+            Assert.Contains("设计满足要求", C<RichTextBox>(f, "richTextBox1").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void CheckOfALighterProfileFails()
+        {
+            var f = Designed();
+            Assert.Empty(Ui.CloseBoxes(() =>
+            {
+                C<ComboBox>(f, "comboBox24").Text = "I14";
+                Click(f, "button4_Click");
+            }));
+            Assert.Equal(9.1m, C<NumericUpDown>(f, "numericUpDown67").Value);
+            Assert.Equal(Color.Red, C<RichTextBox>(f, "richpdjl").BackColor);
+            Assert.Contains("不满足", C<RichTextBox>(f, "richpdjl").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void SectionBrowserAndProperties()
+        {
+            var f = Open();
+            Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "comboBox23").Text = "热轧普通槽钢"));
+            var profiles = C<ComboBox>(f, "comboBox24");
+            Assert.True(profiles.Items.Count > 1);
+            Assert.Equal(0, profiles.SelectedIndex);
+            Assert.StartsWith("[", profiles.Text);
+            Assert.NotNull(C<PicView>(f, "picView5").Image);
+            Assert.Empty(Ui.CloseBoxes(() =>
+            {
+                C<ComboBox>(f, "comboBox23").Text = "热轧普通工字钢";
+                profiles.Text = "I18";
+                Click(f, "button27_Click");
+            }));
+            Assert.Equal(10.7m, C<NumericUpDown>(f, "numericUpDown67").Value);
+            var v = Application.OpenForms.OfType<ViewSecForm>().Single();
+            Assert.Equal("截面特性：热轧普通工字钢 I18", v.Text);
+            var grid = v.Controls.OfType<DataGridView>().Single();
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "Ix" && (string)r.Cells[1].Value == "1660");
+            v.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void SaveAndOpenAgain()
+        {
+            var f = Designed();
+            string path = Path.Combine(Path.GetTempPath(), "zjbeam-test.dzzl");
+            SaveControlParameter.Save(f.Controls, path);
+            string verdict = C<RichTextBox>(f, "richpdjl").Text;
+            f.Close();
+
+            var g = Open();
+            Assert.Empty(Ui.CloseBoxes(() => g.OpenFile(path)));
+            Assert.Equal("热轧普通工字钢", C<ComboBox>(g, "comboBox23").Text);
+            Assert.Equal("I18", C<ComboBox>(g, "comboBox24").Text);
+            Assert.Equal(3m, C<NumericUpDown>(g, "numericUpDown13").Value);
+            Assert.Equal("171.19", C<TextBox>(g, "textBox16").Text);
+            Assert.Equal(verdict, C<RichTextBox>(g, "richpdjl").Text);
+            g.Close();
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void ReportsAndDrawingBehindTheCheck()
+        {
+            var f = Designed();
+            C<NumericUpDown>(f, "numt1").Value = 20;
+            C<NumericUpDown>(f, "numd1").Value = 30;
+            C<NumericUpDown>(f, "numa1").Value = 30;
+            C<NumericUpDown>(f, "numb1").Value = 120;
+            C<NumericUpDown>(f, "numh1").Value = 80;
+            string dxf = Path.Combine(Application.StartupPath, "Dxf", "Liftingeye.dxf");
+            File.Delete(dxf);
+            string lug, beam;
+            Users.Isdenglu = true;
+            try
+            {
+                Assert.Empty(Ui.CloseBoxes(() => Click(f, "button1_Click")));
+                lug = Ui.ReportText();
+                Assert.Empty(Ui.CloseBoxes(() => Click(f, "button1_Click_1")));
+                beam = Ui.ReportText();
+                Assert.Empty(Ui.CloseBoxes(() => Click(f, "button2_Click")));
+            }
+            finally { Users.Isdenglu = false; }
+            Assert.Contains("单板吊耳计算报告", lug);
+            Assert.Contains("板厚 T = 20 mm，孔径 d = 30 mm，边距 a = 30 mm", lug);
+            Assert.Contains("= " + C<TextBox>(f, "tbcyyl").Text + " MPa", lug);
+            Assert.Contains("截面 I18的力学参数如下", beam);
+            Assert.Contains("设计荷载 W:3.00吨", beam);
+            Assert.Contains("171.19", beam);
+            string drawing = File.ReadAllText(dxf);
+            // 板厚、孔径、板宽、板高与型号都在图中
+            foreach (string text in new[] { "T=20", @"\U+00D830", "120", "80", "I18" })
+                Assert.Contains("\n" + text + "\n", drawing);
+            var cad = Application.OpenForms.OfType<ViewCAD>().Single();
+            cad.Close();
             f.Close();
         }
     }
