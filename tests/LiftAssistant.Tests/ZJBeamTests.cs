@@ -47,9 +47,14 @@ namespace LiftAssistant.Tests
             Assert.Equal("3.30", C<TextBox>(f, "textBox1").Text);
             Assert.Equal("D型卸扣", C<ComboBox>(f, "cbxklx").Text);
             Assert.Equal("S(6)", C<ComboBox>(f, "cbxkqd").Text);
-            // F = 1.1×3 = 3.3 t：GB D 型 S(6) 取 5 t，销轴 20 mm；SH/T 3515 弓型 S(6) 取 5 t；美标 G209 取 4.75 t
+            // F = 1.1×3 = 3.3 t：GB D 型与弓型 S(6) 取 5 t（销轴 20 mm，开口 50/56 mm）；SH/T 3515 弓型 S(6) 取 5 t；美标 G209 取 4.75 t
             Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
             Assert.Equal("20", C<TextBox>(f, "textBox4").Text);
+            Assert.Equal("50", C<TextBox>(f, "textBox5").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "cbxklx").SelectedIndex = 1));
+            Assert.Equal("B弓型卸扣", C<ComboBox>(f, "cbxklx").Text);
+            Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
+            Assert.Equal("56", C<TextBox>(f, "textBox5").Text);
             Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "cbxklx").SelectedIndex = 3));
             Assert.Equal("弓型-SHT3515", C<ComboBox>(f, "cbxklx").Text);
             Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
