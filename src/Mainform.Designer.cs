@@ -26,6 +26,7 @@ namespace 吊装助理
             this.截面库ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.起重机选型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.吊耳设计ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.组件梁ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -50,6 +51,7 @@ namespace 吊装助理
             this.截面库ToolStripMenuItem,
             this.起重机选型ToolStripMenuItem,
             this.吊耳设计ToolStripMenuItem,
+            this.组件梁ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -115,6 +117,12 @@ namespace 吊装助理
             this.吊耳设计ToolStripMenuItem.Name = "吊耳设计ToolStripMenuItem";
             this.吊耳设计ToolStripMenuItem.Text = "吊耳设计";
             this.吊耳设计ToolStripMenuItem.Click += new System.EventHandler(this.吊耳设计ToolStripMenuItem_Click);
+            // 
+            // 组件梁ToolStripMenuItem
+            // 
+            this.组件梁ToolStripMenuItem.Name = "组件梁ToolStripMenuItem";
+            this.组件梁ToolStripMenuItem.Text = "组件梁";
+            this.组件梁ToolStripMenuItem.Click += new System.EventHandler(this.组件梁ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -193,6 +201,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 截面库ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 起重机选型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 吊耳设计ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 组件梁ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

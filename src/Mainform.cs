@@ -79,6 +79,11 @@ namespace 吊装助理
             OpenChild(new Liftingeye());
         }
 
+        private void 组件梁ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new ZJBeam());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
