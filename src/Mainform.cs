@@ -64,6 +64,26 @@ namespace 吊装助理
             OpenChild(new BLiftManage());
         }
 
+        private void 截面库ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new SecLibrary());
+        }
+
+        private void 起重机选型ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new Liftingparameter());
+        }
+
+        private void 吊耳设计ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new Liftingeye());
+        }
+
+        private void 组件梁ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new ZJBeam());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
