@@ -1,0 +1,182 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using 吊装助理;
+
+namespace LiftAssistant.Tests
+{
+    public class PHBeamTests
+    {
+        private static PHBeam Open()
+        {
+            Data.Fresh();
+            PHBeam f = null;
+            Assert.Empty(Ui.CloseBoxes(() => { f = new PHBeam(); f.Show(); }));
+            return f;
+        }
+
+        private static T C<T>(PHBeam f, string name) => Ui.Field<T>(f, name);
+
+        private static void Click(PHBeam f, string handler) => Ui.Call(f, handler, null, EventArgs.Empty);
+
+        // 4 t，跨度 6 m，热轧无缝钢管：自动设计
+        private static PHBeam Design4t()
+        {
+            var f = Open();
+            Assert.Empty(Ui.CloseBoxes(() =>
+            {
+                C<NumericUpDown>(f, "nump1").Value = 4;
+                C<NumericUpDown>(f, "numericUpDown70").Value = 6;
+                Click(f, "button3_Click");
+            }));
+            return f;
+        }
+
+        [Fact]
+        public void AutoDesignPicksFirstProfileThatPasses()
+        {
+            var f = Design4t();
+            // Φ108×4：λ = 6000/36.8 = 163 > 150；Φ133×5：λ = 6000/45.29 = 132.48
+            Assert.Equal("Φ133×5", C<ComboBox>(f, "comboBox24").Text);
+            Assert.Equal("132.48", C<TextBox>(f, "textBox7").Text);
+            Assert.Equal(Color.LightGreen, C<RichTextBox>(f, "richpdjl").BackColor);
+            Assert.Contains("最大长细比132.48 ≤ 150.00", C<RichTextBox>(f, "richpdjl").Text);
+            Assert.Contains("结论：设计满足要求", C<RichTextBox>(f, "richTextBox1").Text);
+            Assert.Contains("结论：设计满足要求", C<RichTextBox>(f, "richTextBox2").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void FamilyTooSmallGivesMessage()
+        {
+            var f = Open();
+            Users.Isdenglu = true;
+            try
+            {
+                Ui.CloseBoxes(() =>
+                {
+                    C<ComboBox>(f, "comboBox23").Text = "电焊钢管";
+                    C<NumericUpDown>(f, "nump1").Value = 20;
+                    C<NumericUpDown>(f, "numericUpDown3").Value = 5;
+                });
+                // 所需面积 5×12.70 t×9800×cos60°/215 = 14.5 cm² > Φ114×4 的 13.82 cm²
+                Assert.Contains("数据库里的型材无法满足要求，请选用其他截面型材", Ui.CloseBoxes(() => Click(f, "button3_Click")));
+            }
+            finally { Users.Isdenglu = false; }
+            f.Close();
+        }
+
+        [Fact]
+        public void CheckFlagsTooSlenderProfile()
+        {
+            var f = Design4t();
+            C<ComboBox>(f, "comboBox24").Text = "Φ108×4";
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button4_Click")));
+            Assert.Equal("163.04", C<TextBox>(f, "textBox7").Text);
+            Assert.Equal(Color.Red, C<TextBox>(f, "textBox7").BackColor);
+            Assert.Contains("最大长细比163.04 > 150.00", C<RichTextBox>(f, "richpdjl").Text);
+            Assert.Contains("结论：设计满足要求", C<RichTextBox>(f, "richTextBox1").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ShacklesForGbShtAndUs()
+        {
+            var f = Open();
+            Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "nump1").Value = 4));
+            // F = 1.1×2/sin60° = 2.54 t：GB D 型 S(6) 3.2 t，销轴 16，开口 40
+            Assert.Equal("2.54", C<TextBox>(f, "textBox1").Text);
+            Assert.Equal("3.2", C<ComboBox>(f, "comboBox2").Text);
+            Assert.Equal("16", C<TextBox>(f, "textBox4").Text);
+            Assert.Equal("40", C<TextBox>(f, "textBox5").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "cbxklx").SelectedIndex = 3));
+            Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<RadioButton>(f, "rbmbxk").Checked = true));
+            Assert.Equal("G209(BW)", C<ComboBox>(f, "cbmbxk").Text);
+            Assert.Equal("3.25", C<ComboBox>(f, "comboBox2").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void SaveAndOpenAgain()
+        {
+            var f = Design4t();
+            string path = Path.Combine(Path.GetTempPath(), "phbeam-test.dzpl");
+            SaveControlParameter.Save(f.Controls, path);
+            string lug = C<RichTextBox>(f, "richTextBox1").Text;
+            f.Close();
+
+            var g = Open();
+            Assert.Empty(Ui.CloseBoxes(() => g.OpenFile(path)));
+            Assert.Equal(4m, C<NumericUpDown>(g, "nump1").Value);
+            Assert.Equal(6m, C<NumericUpDown>(g, "numericUpDown70").Value);
+            Assert.Equal("Φ133×5", C<ComboBox>(g, "comboBox24").Text);
+            Assert.Equal(22m, C<NumericUpDown>(g, "numt1").Value);
+            Assert.Equal(lug, C<RichTextBox>(g, "richTextBox1").Text);
+            g.Close();
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void UnregisteredLimits()
+        {
+            var f = Open();
+            var boxes = Ui.CloseBoxes(() =>
+            {
+                C<NumericUpDown>(f, "nump1").Value = 6;
+                C<NumericUpDown>(f, "numk1").Value = 1.2m;
+            });
+            Assert.Equal(2, boxes.Count(t => t.Contains("未注册版本，仅限小于5T吊耳设计")));
+            Assert.Equal(5m, C<NumericUpDown>(f, "nump1").Value);
+            Assert.Equal(1.1m, C<NumericUpDown>(f, "numk1").Value);
+            Assert.Contains(Ui.CloseBoxes(() => C<TabControl>(f, "tabControl1").SelectedIndex = 1), t => t.Contains("此功能需要注册"));
+            Assert.Equal(0, C<TabControl>(f, "tabControl1").SelectedIndex);
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button3_Click")));
+            foreach (string h in new[] { "button1_Click", "button2_Click" })
+                Assert.Contains(Ui.CloseBoxes(() => Click(f, h)), t => t.Contains("此功能需注册后使用"));
+            Assert.Null(Ui.ReportText());
+            Assert.Empty(Application.OpenForms.OfType<ViewCAD>());
+            f.Close();
+        }
+
+        [Fact]
+        public void LugReportHoldsInputsAndResults()
+        {
+            var f = Design4t();
+            Users.Isdenglu = true;
+            try { Assert.Empty(Ui.CloseBoxes(() => Click(f, "button1_Click"))); }
+            finally { Users.Isdenglu = false; }
+            string report = Ui.ReportText();
+            Assert.Contains("示例工程", report);
+            Assert.Contains("板厚 T = 22 mm，孔径 d = 18 mm", report);
+            Assert.Contains("荷载 P = 2.00 吨", report);
+            Assert.Contains("= " + C<TextBox>(f, "tbcyyl").Text + " MPa ≤", report);
+            f.Close();
+        }
+
+        [Fact]
+        public void DrawingHoldsBeamLengthAndSavesAs()
+        {
+            var f = Design4t();
+            string path = Path.Combine(Path.GetTempPath(), "phbeam-test.dxf");
+            C<SaveFileDialog>(f, "saveFileDialog1").FileName = path;
+            Users.Isdenglu = true;
+            try
+            {
+                Assert.Empty(Ui.CloseBoxes(() => Click(f, "button2_Click")));
+                Ui.CloseBoxes(() => Click(f, "button5_Click"));
+            }
+            finally { Users.Isdenglu = false; }
+            var v = Application.OpenForms.OfType<ViewCAD>().Single();
+            string dxf = File.ReadAllText(path);
+            // 吊耳中心距 L = 6 m 的尺寸文字
+            Assert.Matches(@"\n *1\r?\n6000\r?\n", dxf);
+            v.Close();
+            f.Close();
+            File.Delete(path);
+        }
+    }
+}
