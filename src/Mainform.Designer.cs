@@ -27,6 +27,7 @@ namespace 吊装助理
             this.起重机选型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.吊耳设计ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.组件梁ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.平衡梁ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabScriptControl1 = new 吊装助理.TabScriptControl();
@@ -52,6 +53,7 @@ namespace 吊装助理
             this.起重机选型ToolStripMenuItem,
             this.吊耳设计ToolStripMenuItem,
             this.组件梁ToolStripMenuItem,
+            this.平衡梁ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -123,6 +125,12 @@ namespace 吊装助理
             this.组件梁ToolStripMenuItem.Name = "组件梁ToolStripMenuItem";
             this.组件梁ToolStripMenuItem.Text = "组件梁";
             this.组件梁ToolStripMenuItem.Click += new System.EventHandler(this.组件梁ToolStripMenuItem_Click);
+            // 
+            // 平衡梁ToolStripMenuItem
+            // 
+            this.平衡梁ToolStripMenuItem.Name = "平衡梁ToolStripMenuItem";
+            this.平衡梁ToolStripMenuItem.Text = "平衡梁";
+            this.平衡梁ToolStripMenuItem.Click += new System.EventHandler(this.平衡梁ToolStripMenuItem_Click);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -202,6 +210,7 @@ namespace 吊装助理
         private System.Windows.Forms.ToolStripMenuItem 起重机选型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 吊耳设计ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 组件梁ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 平衡梁ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private TabScriptControl tabScriptControl1;

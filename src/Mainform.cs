@@ -84,6 +84,11 @@ namespace 吊装助理
             OpenChild(new ZJBeam());
         }
 
+        private void 平衡梁ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenChild(new PHBeam());
+        }
+
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Zhuce().ShowDialog(this);
