@@ -1423,6 +1423,7 @@ namespace 吊装助理
             this.button20.Name = "button20";
             this.button20.Size = new System.Drawing.Size(96, 25);
             this.button20.Text = "起重性能表";
+            this.button20.Visible = false;
             // 
             // label147
             // 
@@ -2815,6 +2816,7 @@ namespace 吊装助理
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(96, 25);
             this.button8.Text = "支垫布置图";
+            this.button8.Visible = false;
             // 
             // button9
             // 
@@ -2822,6 +2824,7 @@ namespace 吊装助理
             this.button9.Name = "button9";
             this.button9.Size = new System.Drawing.Size(96, 25);
             this.button9.Text = "地基剖面图";
+            this.button9.Visible = false;
             // 
             // button19
             // 
@@ -2829,6 +2832,7 @@ namespace 吊装助理
             this.button19.Name = "button19";
             this.button19.Size = new System.Drawing.Size(96, 25);
             this.button19.Text = "保存图纸";
+            this.button19.Visible = false;
             // 
             // groupBox5
             // 
@@ -3073,6 +3077,7 @@ namespace 吊装助理
             this.button17.Name = "button17";
             this.button17.Size = new System.Drawing.Size(82, 25);
             this.button17.Text = "土层示意图";
+            this.button17.Visible = false;
             // 
             // button13
             // 
