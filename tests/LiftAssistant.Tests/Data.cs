@@ -1,24 +1,36 @@
 using System;
-using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
 
 namespace LiftAssistant.Tests
 {
     /// <summary>
     /// Run-time folders for tests. Under dotnet test on Mono, Application.StartupPath is the folder of the test host
-    /// (the SDK's TestHostNetFramework), not the test output, so the folders the program opens there are linked to
-    /// the test output's copies. Fresh() deletes the databases so that a test starts from data/*.sql.
+    /// (the SDK's TestHostNetFramework), taken from the process's first command-line argument. When the test assembly
+    /// loads, that argument is set to the program in the test output, so the program finds its data/, Dxf/, Doc/...
+    /// there and writes nothing into the SDK. Fresh() deletes the databases so that a test starts from data/*.sql.
     /// </summary>
     public static class Data
     {
-        static Data()
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        [ModuleInitializer]
+        internal static void UseTestOutput()
         {
-            string output = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-            if (output == Application.StartupPath) return;
-            foreach (string name in new[] { "data", "Dxf", "Dwg", "Doc", "pictures", "Pdf", "LiuDg", "LiftParameter" })
-                if (Directory.Exists(Path.Combine(output, name)))
-                    Process.Start(new ProcessStartInfo("ln", $"-sfn \"{output}/{name}\" \"{Application.StartupPath}/{name}\"") { UseShellExecute = false }).WaitForExit();
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LiftAssistant.exe");
+            string[] args = Environment.GetCommandLineArgs();
+            if (args[0] == exe || Type.GetType("Mono.Runtime") == null) return;
+            args[0] = exe;
+            mono_runtime_set_main_args(args.Length, args);
         }
 
         public static void Fresh()
