@@ -324,8 +324,9 @@ namespace 吊装助理
             }
             catch
             {
-                // 无 WMI（Mono）时以本机 machine-id 作处理器编号
-                return File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim().ToUpper() : "";
+                // 无 WMI（Mono）时以本机 machine-id 作处理器编号，无 machine-id 时取主机名的摘要
+                string id = File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim().ToUpper() : "";
+                return id != "" ? id : publicData.CalculateMD5(Environment.MachineName);
             }
         }
 

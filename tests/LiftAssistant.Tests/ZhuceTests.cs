@@ -9,7 +9,8 @@ namespace LiftAssistant.Tests
         [Fact]
         public void SerialStaysAndAMadeUpKeyIsRefused()
         {
-            var z = new Zhuce();
+            Zhuce z = null;
+            Assert.Empty(Ui.CloseBoxes(() => z = new Zhuce()));
             string serial = Ui.Field<TextBox>(z, "textSerial").Text;
             Assert.Equal(serial, Ui.Field<TextBox>(new Zhuce(), "textSerial").Text);
             Assert.Equal(5, serial.Split('-').Length);
