@@ -65,18 +65,18 @@ namespace 吊装助理
             cbxkqd.SelectedIndex = cbxkqd.Items.Count > 1 ? cbxkqd.Items.Count - 2 : -1;
         }
 
-        private NumericUpDown AddNumber(string text, int y, decimal max, decimal value, int decimals)
+        private NumericUpDown AddNumber(string name, string text, int y, decimal max, decimal value, int decimals)
         {
-            NumericUpDown n = new NumericUpDown { Location = new Point(110, y), Width = 90, Maximum = max, DecimalPlaces = decimals, Value = value };
+            NumericUpDown n = new NumericUpDown { Name = name, Location = new Point(110, y), Width = 90, Maximum = max, DecimalPlaces = decimals, Value = value };
             n.Increment = decimals > 0 ? 0.1m : 1m;
             Controls.Add(new Label { Text = text, Location = new Point(5, y + 3), AutoSize = true });
             Controls.Add(n);
             return n;
         }
 
-        private TextBox AddResult(string text, int y)
+        private TextBox AddResult(string name, string text, int y)
         {
-            TextBox t = new TextBox { Location = new Point(110, y), Width = 90, ReadOnly = true };
+            TextBox t = new TextBox { Name = name, Location = new Point(110, y), Width = 90, ReadOnly = true };
             Controls.Add(new Label { Text = text, Location = new Point(5, y + 3), AutoSize = true });
             Controls.Add(t);
             return t;
@@ -85,23 +85,23 @@ namespace 吊装助理
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.numericUpDown29 = AddNumber("构件重量(t)", 5, 10000, 1, 2);
-            this.numericUpDown31 = AddNumber("动载系数Gx", 32, 10000, 1.1m, 2);
-            this.numericUpDown30 = AddNumber("分力系数KZ", 59, 10, 1, 2);
-            this.numericUpDown28 = AddNumber("吊索夹角(°)", 86, 89, 0, 0);
-            this.radioButton1 = new RadioButton { Text = "国标卸扣", Location = new Point(5, 113), AutoSize = true, Checked = true };
-            this.radioButton3 = new RadioButton { Text = "美标卸扣", Location = new Point(110, 113), AutoSize = true };
-            this.cbxklx = new ComboBox { Location = new Point(5, 140), Width = 110, DropDownStyle = ComboBoxStyle.DropDownList };
+            this.numericUpDown29 = AddNumber("numericUpDown29", "构件重量(t)", 5, 10000, 1, 2);
+            this.numericUpDown31 = AddNumber("numericUpDown31", "动载系数Gx", 32, 10, 1.1m, 2);
+            this.numericUpDown30 = AddNumber("numericUpDown30", "分力系数KZ", 59, 10, 1, 2);
+            this.numericUpDown28 = AddNumber("numericUpDown28", "吊索夹角(°)", 86, 89, 0, 0);
+            this.radioButton1 = new RadioButton { Name = "radioButton1", Text = "国标卸扣", Location = new Point(5, 113), AutoSize = true, Checked = true };
+            this.radioButton3 = new RadioButton { Name = "radioButton3", Text = "美标卸扣", Location = new Point(110, 113), AutoSize = true };
+            this.cbxklx = new ComboBox { Name = "cbxklx", Location = new Point(5, 140), Width = 110, DropDownStyle = ComboBoxStyle.DropDownList };
             this.cbxklx.Items.AddRange(new object[] { "D型卸扣", "B弓型卸扣", "D型-SHT3515", "弓型-SHT3515", "宽体-SHT3515" });
             this.cbxklx.SelectedIndexChanged += new EventHandler(this.cbxklx_SelectedIndexChanged);
-            this.cbxkqd = new ComboBox { Location = new Point(120, 140), Width = 80, DropDownStyle = ComboBoxStyle.DropDownList };
-            this.cbmbxk = new ComboBox { Location = new Point(5, 167), Width = 195, DropDownStyle = ComboBoxStyle.DropDownList };
+            this.cbxkqd = new ComboBox { Name = "cbxkqd", Location = new Point(120, 140), Width = 80, DropDownStyle = ComboBoxStyle.DropDownList };
+            this.cbmbxk = new ComboBox { Name = "cbmbxk", Location = new Point(5, 167), Width = 195, DropDownStyle = ComboBoxStyle.DropDownList };
             this.cbmbxk.Items.AddRange(new object[] { "G209(BW)", "G210(DW)", "G2130(BX)", "G2150(DX)" });
             this.cbmbxk.SelectedIndex = 0;
             this.Controls.AddRange(new Control[] { this.radioButton1, this.radioButton3, this.cbxklx, this.cbxkqd, this.cbmbxk });
-            this.textBox1 = AddResult("吊点拉力(t)", 194);
-            this.textBox2 = AddResult("卸扣额定载荷(t)", 221);
-            this.textBox3 = AddResult("开口宽度(mm)", 248);
+            this.textBox1 = AddResult("textBox1", "吊点拉力(t)", 194);
+            this.textBox2 = AddResult("textBox2", "卸扣额定载荷(t)", 221);
+            this.textBox3 = AddResult("textBox3", "开口宽度(mm)", 248);
             this.cbxklx.SelectedIndex = 0;
             this.Name = "LoadandShackle";
             this.Size = new Size(210, 275);

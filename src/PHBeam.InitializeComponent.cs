@@ -1313,6 +1313,7 @@ namespace 吊装助理
             this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
             this.numt1.ValueChanged += new System.EventHandler(this.numt1_ValueChanged);
             this.nump1.ValueChanged += new System.EventHandler(this.nump1_ValueChanged);
+            this.numericUpDown71.ValueChanged += new System.EventHandler(this.nump1_ValueChanged);
             this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
             this.numk1.ValueChanged += new System.EventHandler(this.numk1_ValueChanged);
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);

@@ -531,16 +531,17 @@ namespace 吊装助理
             // 5 / 0.866 ≈ 5.77, and with k1 = 1.1, F ≈ 6.35.
             FL = (double)nump1.Value / 2.0 * (double)numericUpDown71.Value / Math.Sin(3.141592653589793 / (180.0 / (double)numericUpDown1.Value));
             F = (double)numk1.Value * FL;
+            FL1 = (double)nump1.Value / 2.0 * (double)numericUpDown71.Value;//下部吊耳载荷
             textBox1.Text = F.ToString("0.00");
             textBox1.BackColor = Color.LightGreen;
             // When checkBox3 is not checked, the half load, k1 and the factor are mirrored into
             // loadandShackle2, with its numericUpDown28 set to zero.
             if (!checkBox3.Checked)
             {
-                this.loadandShackle2.numericUpDown31.Value = nump1.Value / new decimal(2);
+                this.loadandShackle2.numericUpDown29.Value = nump1.Value / new decimal(2);
                 loadandShackle2.numericUpDown28.Value = decimal.Zero;
                 loadandShackle2.numericUpDown30.Value = numk1.Value;
-                loadandShackle2.numericUpDown29.Value = numericUpDown71.Value;
+                loadandShackle2.numericUpDown31.Value = numericUpDown71.Value;
             }
         }
         private void nump1_ValueChanged(object sender, EventArgs e)

@@ -850,10 +850,10 @@ namespace 吊装助理
 
 
             // Mirrors the inputs into loadandShackle2; its numericUpDown28 is always set to zero.
-            loadandShackle2.numericUpDown31.Value =nump1.Value;
+            loadandShackle2.numericUpDown29.Value =nump1.Value;
             loadandShackle2.numericUpDown28.Value = Decimal.Zero;
             loadandShackle2.numericUpDown30.Value = numk1.Value;
-            loadandShackle2.numericUpDown29.Value = numericUpDown71.Value;
+            loadandShackle2.numericUpDown31.Value = numericUpDown71.Value;
         }
         private void nump1_ValueChanged(object sender, EventArgs e)
         {

@@ -79,6 +79,11 @@ namespace LiftAssistant.Tests
             Assert.Equal(Color.Red, C<TextBox>(f, "textBox7").BackColor);
             Assert.Contains("最大长细比163.04 > 150.00", C<RichTextBox>(f, "richpdjl").Text);
             Assert.Contains("结论：设计满足要求", C<RichTextBox>(f, "richTextBox1").Text);
+            // 下吊耳不变，荷载 4 t → 2 t：焊缝应力减半
+            double weld = double.Parse(C<TextBox>(f, "textBox12").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "nump1").Value = 2));
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button4_Click")));
+            Assert.Equal(weld / 2, double.Parse(C<TextBox>(f, "textBox12").Text), 1);
             f.Close();
         }
 
@@ -132,6 +137,8 @@ namespace LiftAssistant.Tests
             Assert.Equal(2, boxes.Count(t => t.Contains("未注册版本，仅限小于5T吊耳设计")));
             Assert.Equal(5m, C<NumericUpDown>(f, "nump1").Value);
             Assert.Equal(1.1m, C<NumericUpDown>(f, "numk1").Value);
+            Assert.Contains(Ui.CloseBoxes(() => C<NumericUpDown>(f, "numericUpDown71").Value = 3), t => t.Contains("未注册版本"));
+            Assert.Equal(1.65m, C<NumericUpDown>(f, "numericUpDown71").Value);
             Assert.Contains(Ui.CloseBoxes(() => C<TabControl>(f, "tabControl1").SelectedIndex = 1), t => t.Contains("此功能需要注册"));
             Assert.Equal(0, C<TabControl>(f, "tabControl1").SelectedIndex);
             Assert.Empty(Ui.CloseBoxes(() => Click(f, "button3_Click")));
@@ -174,6 +181,8 @@ namespace LiftAssistant.Tests
             string dxf = File.ReadAllText(path);
             // 吊耳中心距 L = 6 m 的尺寸文字
             Assert.Matches(@"\n *1\r?\n6000\r?\n", dxf);
+            // 4 t 的一半由下部两吊耳承担（DXF 中汉字写作 \U+XXXX）
+            Assert.Contains(string.Concat("下部吊耳额定荷载为2吨。".Select(c => c < 128 ? c.ToString() : "\\U+" + ((int)c).ToString("X4"))), dxf);
             v.Close();
             f.Close();
             File.Delete(path);

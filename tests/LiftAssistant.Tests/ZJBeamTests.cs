@@ -85,6 +85,11 @@ namespace LiftAssistant.Tests
             Assert.Contains("板厚 T = " + C<NumericUpDown>(f, "numericUpDown11").Value + " mm，孔径 d = 28 mm", report);
             Assert.Contains("= " + cj + " MPa ≤", report);
             Assert.Contains(C<RichTextBox>(f, "richTextBox2").Lines[1], report);
+            // 同一吊耳，荷载减半：焊缝应力减半
+            double weld = double.Parse(C<TextBox>(f, "textBox12").Text);
+            Assert.Empty(Ui.CloseBoxes(() => C<NumericUpDown>(f, "nump1").Value = 2.5m));
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button31_Click")));
+            Assert.Equal(weld / 2, double.Parse(C<TextBox>(f, "textBox12").Text), 1);
             f.Close();
         }
 
@@ -208,13 +213,22 @@ namespace LiftAssistant.Tests
         public void SaveAndOpenAgain()
         {
             var f = Designed();
+            // 第二吊耳页面打开（checkBox3 不选）时保存
+            C<CheckBox>(f, "checkBox3").Checked = false;
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button32_Click")));
+            decimal t = C<NumericUpDown>(f, "numericUpDown11").Value, d = C<NumericUpDown>(f, "numericUpDown9").Value;
             string path = Path.Combine(Path.GetTempPath(), "zjbeam-test.dzzl");
             SaveControlParameter.Save(f.Controls, path);
             string verdict = C<RichTextBox>(f, "richpdjl").Text;
             f.Close();
 
             var g = Open();
+            C<CheckBox>(g, "checkBox3").Checked = false;
+            Assert.Empty(Ui.CloseBoxes(() => Click(g, "button32_Click")));
+            Assert.NotEqual(d, C<NumericUpDown>(g, "numericUpDown9").Value);
             Assert.Empty(Ui.CloseBoxes(() => g.OpenFile(path)));
+            Assert.Equal(t, C<NumericUpDown>(g, "numericUpDown11").Value);
+            Assert.Equal(d, C<NumericUpDown>(g, "numericUpDown9").Value);
             Assert.Equal("热轧普通工字钢", C<ComboBox>(g, "comboBox23").Text);
             Assert.Equal("I18", C<ComboBox>(g, "comboBox24").Text);
             Assert.Equal(3m, C<NumericUpDown>(g, "numericUpDown13").Value);
