@@ -136,10 +136,8 @@ namespace 吊装助理
                 case 3:
                     DesignLiftingEyeZSDEData zs = new DesignLiftingEyeZSDEData();
                     zs.GetLoad(P);
-                    // 超出表中载荷时GetLoad已提示
-                    if (zs.LoadKey == 0) return;
                     k = zs.LoadKey;
-                    zs.GetSize(k);
+                    if (k > 0) zs.GetSize(k);
                     dat = zs;
                     break;
                 case 4:

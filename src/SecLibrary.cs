@@ -113,6 +113,8 @@ namespace 吊装助理
         {
             List<object> v = new List<object> { 0.0, 0.0 };
             foreach (NumericUpDown n in nums) v.Add((double)n.Value);
+            // CalTubeTX取外径，DrawTube取内径
+            if (shape[4] == "DrawTube") v[2] = (double)v[2] - 2 * (double)v[3];
             typeof(WriteDxfSec).GetMethod(shape[4]).Invoke(writeDxf, v.ToArray());
             ViewCAD f = new ViewCAD();
             f.OpenCadFile(writeDxf.dxfpath);

@@ -42,13 +42,13 @@ namespace LiftAssistant.Tests
         }
 
         [Theory]
-        [InlineData(0, "载荷超出标准吊耳的额定载荷")]
-        [InlineData(3, "数据存取错误")]
-        public void LoadAboveTheTableIsRefused(int type, string message)
+        [InlineData(0)]
+        [InlineData(3)]
+        public void LoadAboveTheTableIsRefused(int type)
         {
             var f = Open(type, 200);
             var boxes = Ui.CloseBoxes(() => Ui.Call(f, "button1_Click", null, EventArgs.Empty));
-            Assert.Contains(message, Assert.Single(boxes));
+            Assert.Contains("载荷超出标准吊耳的额定载荷", Assert.Single(boxes));
             Assert.Equal(0, Ui.Field<DataGridView>(f, "dataGridView1").RowCount);
             f.Close();
         }

@@ -100,6 +100,13 @@ namespace LiftAssistant.Tests
             Assert.Equal(4, Regex.Matches(dxf, "\nARC\n").Count);
             // 下翼缘外边线 (-50,-100)→(50,-100)
             Assert.Contains("10\n-50\n20\n-100\n30\n0\n11\n50\n21\n-100\n", dxf);
+            // 圆管 219×8：外圆 Ø219，内圆 Ø203
+            Pick(f, "自定义圆管截面");
+            Enter(f, "219×8", 219, 8);
+            Click(f, "butDraw_Click");
+            Application.OpenForms.OfType<ViewCAD>().Single().Close();
+            dxf = File.ReadAllText(C<WriteDxfSec>(f, "writeDxf").dxfpath.Replace('\\', '/'));
+            Assert.Equal(new[] { "101.5", "109.5" }, Regex.Matches(dxf, "\nCIRCLE\n(?:.*\n)*?40\n(.*)\n").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(r => r));
             f.Close();
         }
 
