@@ -605,7 +605,7 @@ namespace 吊装助理
         /// intersection of all filters. An empty result only shows a message and leaves the grid as
         /// it was.
         /// </summary>
-        public void FilterData(DataGridView cooperativeTask, string chaxun)
+        public void FilterData(DataGridView cooperativeTask, string chaxun, params object[] values)
         {
             try
             {
@@ -614,6 +614,7 @@ namespace 吊装助理
                 OleDbConnection olec = new OleDbConnection(OleString);
 
                 OleDbDataAdapter da = new OleDbDataAdapter(chaxun, olec);
+                foreach (object v in values) da.SelectCommand.Parameters.AddWithValue("?", v);
                 DataSet ds = new DataSet();
 
                 // Fill opens and closes the connection itself when the connection is closed.

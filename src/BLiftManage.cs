@@ -70,12 +70,10 @@ namespace 吊装助理
             butRead_Click(sender, e);
         }
 
-        //关键字只作为文字常量（单引号加倍）交给 InStr，不成为 SQL 语句的一部分
         private void butFilter_Click(object sender, EventArgs e)
         {
-            string s = "'" + txtSearch.Text.Replace("'", "''") + "'";
             string[] cols = { "Project", "Factory", "Type", "Address", "Mark", "HireCompay", "OwerCompay", "ContactName", "Phone" };
-            bLiftDataM.FilterData(dataGridView1, "SELECT ID FROM MangeLifts WHERE " + string.Join(" OR ", Array.ConvertAll(cols, c => "InStr(" + c + ", " + s + ") > 0")));
+            bLiftDataM.FilterData(dataGridView1, "SELECT ID FROM MangeLifts WHERE " + string.Join(" OR ", Array.ConvertAll(cols, c => "InStr(" + c + ", ?) > 0")), Array.ConvertAll(cols, c => (object)txtSearch.Text));
         }
 
         private void butHide_Click(object sender, EventArgs e)

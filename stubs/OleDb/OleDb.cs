@@ -95,9 +95,11 @@ namespace System.Data.OleDb
         readonly SqliteDataAdapter adapter;
         readonly string book, sheet;
 
+        public OleDbCommand SelectCommand { get; }
+
         public OleDbDataAdapter(string sql, OleDbConnection connection)
         {
-            if (!connection.Excel) adapter = new SqliteDataAdapter(new OleDbCommand(sql, connection).Sqlite);
+            if (!connection.Excel) adapter = new SqliteDataAdapter((SelectCommand = new OleDbCommand(sql, connection)).Sqlite);
             else { book = connection.file; sheet = Regex.Match(sql, @"\[(.*)\$\]").Groups[1].Value; }
         }
 

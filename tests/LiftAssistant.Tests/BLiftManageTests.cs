@@ -73,7 +73,13 @@ namespace LiftAssistant.Tests
         {
             var f = Open();
             var grid = Grid(f);
+            grid.Rows[0].Cells[15].Value = "O'Brien 核对 index 表";
+            Click(f, "butSave_Click");
             var search = Ui.Field<TextBox>(f, "txtSearch");
+            search.Text = "'Brien 核对 index";
+            Click(f, "butFilter_Click");
+            Assert.Equal(new[] { "示例反应器吊装" }, Projects(grid));
+            Click(f, "butShow_Click");
             search.Text = "储罐' OR '1'='1";
             Assert.Equal(new[] { "筛选数据为空，请重新设定筛选条件" }, Ui.CloseBoxes(() => Ui.Call(f, "butFilter_Click", null, EventArgs.Empty)));
             Assert.Equal(2, Projects(grid).Length);
