@@ -472,7 +472,7 @@ namespace 吊装助理
         {
             this.saveFileDialog1.Filter = "dxf(*.dxf)|*.dxf|dwg(*.dwg)|*.dwg|All files(*.*)|*.*";
             this.saveFileDialog1.RestoreDirectory = true;
-            this.saveFileDialog1.ShowDialog();
+            if (this.saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             try
             {
                 // .dwg in any case writes DWG. Any other extension, or none, writes DXF.
@@ -506,7 +506,7 @@ namespace 吊装助理
         {
             this.saveFileDialog1.Filter = "dxf(*.dxf)|*.dxf|dwg(*.dwg)|*.dwg|All files(*.*)|*.*";
             this.saveFileDialog1.RestoreDirectory = true;
-            this.saveFileDialog1.ShowDialog();
+            if (this.saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             try
             {
                 // Uses the same extension rule as the toolbar save: .dwg in any case writes DWG,
