@@ -109,7 +109,7 @@ namespace 吊装助理
                 MDBCON.Close();
                 MDBCON.Dispose();
                 //查询键值
-                for (int K = 0; K < 10; K++)
+                for (int K = 1; K < 10; K++)
                 {
                     // Ratings along row 0 must rise from left to right, because the first column
                     // at or above FL1 wins. A NaN FL1 never matches.
@@ -168,7 +168,7 @@ namespace 吊装助理
                 MDBCON.Close();
                 MDBCON.Dispose();
                 //查询键值
-                for (int K = 0; K < 10; K++)
+                for (int K = 1; K < 10; K++)
                 {
                     if (dataall[0, K] >= FL1)
                     {

@@ -109,11 +109,11 @@ namespace 吊装助理
                 MDBCON.Close();
                 MDBCON.Dispose();
                 //查询键值
-                for (int K = 0; K < 11; K++)
+                for (int K = 1; K < 11; K++)
                 {
                     // The first column whose rating meets FL1 wins, so ratings must rise along row
-                    // 0. Example: with ratings 40, 60, 80 in columns 1 to 3, a smaller value in
-                    // column 0, and FL1 = 50, LoadKey becomes 2.
+                    // 0. Column 0 holds the record's ID and is not searched. Example: with
+                    // ratings 40, 60, 80 in columns 1 to 3 and FL1 = 50, LoadKey becomes 2.
                     if (dataall[0, K] >= FL1)
                     {
                         LoadKey = K;

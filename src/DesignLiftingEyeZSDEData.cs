@@ -158,7 +158,7 @@ namespace 吊装助理
                 MDBCON.Close();
                 MDBCON.Dispose();
                 //查询键值
-                for (int K = 0; K < 14; K++)
+                for (int K = 1; K < 14; K++)
                 {
                     // Ratings must rise along row 0, because the first column with a rating at or
                     // above FL1 is chosen.
