@@ -50,7 +50,7 @@ namespace 吊装助理
             {
                 T = (int)(15 * (P1 * 1000 * 9.8 * K1) / (d * matlin.jjcy * 23)) + 1;
                 Tf = 3 * System.Math.Max(p, v) / (4 * a * matlin.fv) + 1.0;
-                Tv = 3 * P1 / (8 * a * matlin.f) + 1.0;
+                Tv = 3 * P1 * 1000 * 9.8 / (8 * a * matlin.f) + 1.0;
 
                 // Convert.ToInt32 rounds to nearest with ties to even, so Tf = 12.5 gives 12.
                 T = System.Convert.ToInt32(System.Math.Max(T, Tf));
@@ -62,7 +62,7 @@ namespace 吊装助理
             {
                 T = (int)(P1 * 1000 * 9.8 * K1 / (d * matlin.jjcy)) + 2;
                 Tf = System.Math.Max(p, v) / (a * matlin.fv) + 2;
-                Tv = P1 / (2 * a * matlin.f) + 2;
+                Tv = P1 * 1000 * 9.8 / (2 * a * matlin.f) + 2;
 
                 T = System.Convert.ToInt32(System.Math.Max(T, Tf));
                 T = System.Convert.ToInt32(System.Math.Max(T, Tv));
