@@ -772,6 +772,8 @@ namespace 吊装助理
                 Insert Caozuoshi03 = new Insert(Caozuoshi02, new netDxf.Vector2(Convert.ToDouble(caozuoshi02[1]), Convert.ToDouble(caozuoshi02[2])));
                 Caozuoshi03.Scale = new netDxf.Vector3(Convert.ToDouble(caozuoshi02[4]), Convert.ToDouble(caozuoshi02[5]), 1);
                 Caozuoshi03.Rotation = 0;
+                dwg.Blocks.Add(Caozuoshi02);
+                dwg.AddEntity(Caozuoshi03);
                 //添加轮胎吊下车02
                 Block LDDCar02 = Block.Load(LDDCar02path, "Car02");
                 Insert LDDCar02k = new Insert(LDDCar02, new netDxf.Vector2(Convert.ToDouble(LDDcar02[1]), Convert.ToDouble(LDDcar02[2])));
@@ -812,6 +814,8 @@ namespace 吊装助理
                 Insert Caozuoshik031 = new Insert(Caozuoshi031, new netDxf.Vector2(Convert.ToDouble(caozuoshi03[1]), Convert.ToDouble(caozuoshi03[2])));
                 Caozuoshik031.Scale = new netDxf.Vector3(Convert.ToDouble(caozuoshi03[4]), Convert.ToDouble(caozuoshi03[5]), 1);
                 Caozuoshik031.Rotation = -Qsj;
+                dwg.Blocks.Add(Caozuoshi031);
+                dwg.AddEntity(Caozuoshik031);
                 //吊物03
                 Block diaowu032 = Block.Load(Diaowu03path, "Diaowu03");
                 Insert diaowu031 = new Insert(diaowu032, new netDxf.Vector2(Convert.ToDouble(diaowu03[1]), Convert.ToDouble(diaowu03[2])));
