@@ -261,7 +261,6 @@ namespace 吊装助理
             this.toolStripComboBox1.Name = "toolStripComboBox1";
             this.toolStripComboBox1.Size = new System.Drawing.Size(121, 42);
             this.toolStripComboBox1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
-            this.toolStripComboBox1.MouseLeave += new System.EventHandler(this.ButtonRedo_Click);
             // 
             // toolStripSeparator3
             // 
