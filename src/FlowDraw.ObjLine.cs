@@ -247,9 +247,9 @@ namespace 吊装助理
                 scaleX = 1.1;
                 scaleY = 1.1;
 
-                Rect.Location = new Point((int)(oldPos.X * (scaleX)), (int)(oldPos.Y * (scaleX)));
+                Rect.Location = new Point((int)(Rect.X * (scaleX)), (int)(Rect.Y * (scaleY)));
                 Size = new Size((int)(Size.Width * (scaleX)), (int)(Size.Height * (scaleX)));
-                Tool.TxtFont = new Font(Tool.TxtFont.Name, float.Parse((Tool.TxtFont.Size * Math.Min(scaleX, scaleY)).ToString()));
+                ObjFont = new Font(ObjFont.Name, (float)(ObjFont.Size * Math.Min(scaleX, scaleY)));
             }
         }
         class Line
