@@ -86,12 +86,12 @@ namespace 吊装助理
         //撤销
         private void RedoH()
         {
-            // This loads the snapshot just below the cursor and steps down. When there is none,
+            // This loads the snapshot before the current one and steps down. When there is none,
             // undo is disabled.
-            if (Jcount > 0 && Record[Jcount - 1] != null)
+            if (Jcount > 1 && Record[Jcount - 2] != null)
             {
                 ButtonRedo.Enabled = true;
-                LoadState(Record[Jcount - 1]);
+                LoadState(Record[Jcount - 2]);
                 Jcount--;
             }
             else
@@ -104,12 +104,12 @@ namespace 吊装助理
         //重做
         private void RedoQ()
         {
-            // This loads the snapshot just above the cursor and steps up. When there is none, redo
-            // is disabled.
-            if (Jcount < 999 && Record[Jcount + 1] != null)
+            // This loads the snapshot the last undo stepped back from and steps up. When there is
+            // none, redo is disabled.
+            if (Jcount < 999 && Record[Jcount] != null)
             {
                 ButtonUndo.Enabled = true;
-                LoadState(Record[Jcount + 1]);
+                LoadState(Record[Jcount]);
                 Jcount++;
             }
             else
@@ -955,16 +955,16 @@ namespace 吊装助理
                     FileStream fss = File.Create(pathReg);
                     fss.Close();
                 }
-                // Passing false overwrites any existing file. Errors are swallowed silently.
+                // Passing false overwrites any existing file. Errors are shown in a message box.
                 sw = new StreamWriter(pathReg, false);
 
                 sw.WriteLine(Content);
 
                 sw.Close();
             }
-            catch (Exception)
+            catch (Exception es)
             {
-
+                MessageBox.Show("保存错误" + es.ToString());
             }
         }
         /// <summary>

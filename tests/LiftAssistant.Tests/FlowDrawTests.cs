@@ -41,5 +41,20 @@ namespace LiftAssistant.Tests
             Assert.Empty(Ui.Field<IList>(f, "objs"));
             f.Close();
         }
+
+        [Fact]
+        public void OneUndoRemovesTheLastChangeAndRedoBringsItBack()
+        {
+            var f = new FlowDraw();
+            f.Show();
+            var objType = typeof(FlowDraw).GetNestedType("Obj", System.Reflection.BindingFlags.NonPublic);
+            Ui.Field<IList>(f, "objs").Add(System.Activator.CreateInstance(objType, new Point(10, 10), "步骤1"));
+            Ui.Call(f, "Rocord");
+            Ui.Call(f, "ButtonUndo_Click", null, System.EventArgs.Empty);
+            Assert.Empty(Ui.Field<IList>(f, "objs"));
+            Ui.Call(f, "ButtonRedo_Click", null, System.EventArgs.Empty);
+            Assert.Single(Ui.Field<IList>(f, "objs"));
+            f.Close();
+        }
     }
 }
