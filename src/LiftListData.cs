@@ -161,6 +161,9 @@ namespace 吊装助理 {
                         sqlInsertCom.Parameters.AddWithValue("@AcLoad", AcLoad);
                         sqlInsertCom.Parameters.AddWithValue("@Beizhu", Mark);
                         sqlInsertCom.ExecuteNonQuery();
+                        OleDbCommand idCom = new OleDbCommand("SELECT @@IDENTITY", OleCon);
+                        cooperativeTask[8, i].Value = idCom.ExecuteScalar();
+                        idCom.Dispose();
                         sqlInsertCom.Dispose();
                     }
                 }

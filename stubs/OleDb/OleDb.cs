@@ -52,6 +52,7 @@ namespace System.Data.OleDb
         {
             sql = Regex.Replace(sql, @"^\s*DELETE\s+(\[[^\]]*\]|\S+)\s+FROM\s", "DELETE FROM ", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"(?<![\w\[""])index(?![\w\]""])", "[$0]", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, "@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
             Sqlite = new SqliteCommand(sql, connection.Sqlite);
             Parameters = new OleDbParameterCollection { Command = Sqlite };
         }
@@ -59,6 +60,7 @@ namespace System.Data.OleDb
         public OleDbParameterCollection Parameters { get; }
         public OleDbDataReader ExecuteReader() => new OleDbDataReader { Reader = Sqlite.ExecuteReader() };
         public int ExecuteNonQuery() => Sqlite.ExecuteNonQuery();
+        public object ExecuteScalar() => Sqlite.ExecuteScalar();
         public void Dispose() => Sqlite.Dispose();
     }
 

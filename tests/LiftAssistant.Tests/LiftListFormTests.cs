@@ -43,6 +43,7 @@ namespace LiftAssistant.Tests
             var f = Open();
             var grid = Ui.Field<DataGridView>(f, "dataGridView1");
             grid.Rows[0].Cells[4].Value = "6";
+            grid.Rows.Add(3, "吊带", "WLL 5t", "根", "2", "5", "5", "");
             Assert.Empty(Ui.CloseBoxes(() => Ui.Call(f, "butSave_Click", null, EventArgs.Empty)));
             grid.ClearSelection();
             grid.Rows[1].Selected = true;
@@ -52,7 +53,7 @@ namespace LiftAssistant.Tests
             var g = new DataGridView();
             for (int i = 0; i < 9; i++) g.Columns.Add("c" + i, "c" + i);
             new LiftListData().ReadList("LiftList", g);
-            Assert.Equal(new[] { "GB8918:D18-6×37" }, Models(g));
+            Assert.Equal(new[] { "GB8918:D18-6×37", "WLL 5t" }, Models(g));
             Assert.Equal("6", g.Rows[0].Cells[4].Value);
         }
 
