@@ -226,7 +226,7 @@ namespace 吊装助理
 
                 whatItem = "R";
                 newdoc.ActiveWindow.Selection.GoTo(ref What, ref Unit, ref Unit, ref whatItem);
-                newdoc.ActiveWindow.Selection.TypeText(H.ToString("0.00"));
+                newdoc.ActiveWindow.Selection.TypeText(R.ToString("0.00"));
                 newdoc.ActiveWindow.Selection.ParagraphFormat.Alignment = Microsoft.Office.Interop.Word.WdParagraphAlignment.wdAlignParagraphLeft;
 
                 whatItem = "Ltp";
@@ -745,13 +745,13 @@ namespace 吊装助理
                     newdoc.Paragraphs.Last.Range.Text += strValue;
                     newapp.Selection.EndKey(unit, UnuseValue);//移动到结尾
                     Text = "eq " + "τ" + "\\s( ,h)= " +
-                           @"\f" + "(F\\s( ,v),(H-F)S) =" +
-                           @"\f" + "(@Fv,(@H-@F)×@S)= " +
+                           @"\f" + "(F\\s( ,h),(H-F)S) =" +
+                           @"\f" + "(@Fh,(@H-@F)×@S)= " +
                            @"@Th Mpa (A.2.5-5)";
                     field = newdoc.Fields.Add(newapp.Selection.Range, ref FieldType, ref Text, ref PreserveFormating);
                     field.ShowCodes = true;  //显示域代码
-                    findtext66 = "@Fv";
-                    replacetext66 = Fv.ToString("0.00");
+                    findtext66 = "@Fh";
+                    replacetext66 = Fh.ToString("0.00");
                     replaceword(findtext66, replacetext66);
                     findtext66 = "@H";
                     replacetext66 = H.ToString("0.00");
