@@ -1017,7 +1017,7 @@ namespace 吊装助理
                     newapp.ActiveWindow.ActivePane.Selection.InsertAfter("\n");
                     newapp.ActiveWindow.ActivePane.Selection.InsertAfter(strWriteContent);
                     newdoc.ActiveWindow.Selection.EndKey(ref EndChar, ref ReplaceMissing);
-                    xiaozhi.JudgeMF(DECZ, (int)S, StressTb1, "fl", "吊耳板连接处");
+                    xiaozhi.JudgeMF(DECZ, (int)S, StressTb1, "fv", "吊耳板连接处");
                     strWriteContent = xiaozhi.PD;
                     if (xiaozhi.CL == System.Drawing.Color.LightGreen)
                         wdc = WdColor.wdColorBlack;
@@ -1133,7 +1133,7 @@ namespace 吊装助理
                         field493.ShowCodes = false;
                         newdoc.ActiveWindow.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
                         newdoc.ActiveWindow.Selection.EndKey(ref EndChar, ref ReplaceMissing);
-                        xiaozhi.JudgeMF(DECZ, (int)S, StressTs6b, "fv", "耳板与封头连接处焊缝");
+                        xiaozhi.JudgeMF(DECZ, (int)S, StressTs6b, "ffw", "耳板与封头连接处焊缝");
                         strWriteContent = xiaozhi.PD;
                         if (xiaozhi.CL == System.Drawing.Color.LightGreen)
                             wdc = WdColor.wdColorBlack;
