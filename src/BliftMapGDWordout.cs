@@ -108,7 +108,7 @@ namespace 吊装助理
 
                 //页眉加单位名称
 
-                newapp.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdOutlineView;
+                newapp.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdPrintView;
                 // Text is typed at the Selection, so the view moves into the header first. It must
                 // return to the main document before the bookmarks are filled.
                 newapp.ActiveWindow.View.SeekView = Microsoft.Office.Interop.Word.WdSeekView.wdSeekPrimaryHeader;

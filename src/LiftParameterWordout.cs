@@ -117,7 +117,7 @@ namespace 吊装助理
                 // The selection is moved into the primary header and then the primary footer to
                 // type their text. It must come back to the main document before any bookmark
                 // GoTo.
-                newapp.ActiveWindow.View.Type = Word.WdViewType.wdOutlineView;
+                newapp.ActiveWindow.View.Type = Word.WdViewType.wdPrintView;
                 newapp.ActiveWindow.View.SeekView = Word.WdSeekView.wdSeekPrimaryHeader;
                 newapp.Selection.ParagraphFormat.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
                 newapp.ActiveWindow.ActivePane.Selection.Font.Size = 12;

@@ -118,7 +118,7 @@ namespace 吊装助理
                 newdoc.PageSetup.FooterDistance = 20F;
 
                 //添加页眉和页脚
-                newapp.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdOutlineView;
+                newapp.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdPrintView;
                 newapp.ActiveWindow.View.SeekView = Microsoft.Office.Interop.Word.WdSeekView.wdSeekPrimaryHeader;
                 newapp.Selection.ParagraphFormat.Alignment = Microsoft.Office.Interop.Word.WdParagraphAlignment.wdAlignParagraphLeft;
                 newapp.ActiveWindow.ActivePane.Selection.Font.Size = 12F;

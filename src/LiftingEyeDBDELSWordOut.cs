@@ -255,7 +255,7 @@ namespace 吊装助理
                                                      // Selection为活动文档中被选定内容的对象,这里是选中页眉部分
                                                      // WdHeaderFooterEvenPages中的wdHeaderFooterEvenPages是枚举类型，是偶数页的页眉和页脚
                                                      // wdAlignParagraphLeft: 与左边距对齐。
-                newapp.ActiveWindow.View.Type = WdViewType.wdOutlineView;//大纲视图
+                newapp.ActiveWindow.View.Type = WdViewType.wdPrintView;//页面视图
                 // Moving the selection into the primary header makes the InsertAfter below write
                 // header text.
                 newapp.ActiveWindow.View.SeekView = WdSeekView.wdSeekPrimaryHeader;

@@ -130,7 +130,7 @@ namespace 吊装助理
                     newdoc.PageSetup.HeaderDistance = 20;
                     newdoc.PageSetup.FooterDistance = 20;
 
-                    newapp.ActiveWindow.View.Type = WdViewType.wdOutlineView;
+                    newapp.ActiveWindow.View.Type = WdViewType.wdPrintView;
 
                     newapp.ActiveWindow.View.SeekView = WdSeekView.wdSeekPrimaryHeader;
 
@@ -482,10 +482,10 @@ namespace 吊装助理
                     newdoc.ActiveWindow.Selection.GoTo(ref goTo, ref missingValue, ref missingValue, ref item);
 
 
-                    strText = "eq \\f(@FV,1.76×@S×@D0) = @JYL Mpa";
+                    strText = "eq \\f(@Fh,1.76×@S×@D0) = @JYL Mpa";
                     Field00 = newdoc.Fields.Add(newapp.Selection.Range, ref FieldEq, ref strText, ref isPreserve);
                     Field00.ShowCodes = true;//启用域代码显示
-                    replaceword("@FV", Fv1.ToString("0.00"));
+                    replaceword("@Fh", Fh1.ToString("0.00"));
                     replaceword("@D0", D0.ToString("0"));
                     replaceword("@S", S.ToString("0.00"));
                     replaceword("@JYL", hxyl1.ToString("0.00"));
@@ -524,7 +524,7 @@ namespace 吊装助理
                     Field00.ShowCodes = false;//关闭域代码显示
                     newdoc.ActiveWindow.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
 
-                    zhukong.JudgeMF(gzcz, (int)S, jyl1, "ffw", "垫板与筒节连接");
+                    zhukong.JudgeMF(gzcz, (int)S1, jyl1, "ffw", "垫板与筒节连接");
                     panduanjieguo = zhukong.PD;
                     if (zhukong.CL == Color.LightGreen)
                     {

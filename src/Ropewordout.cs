@@ -49,7 +49,7 @@ namespace 吊装助理
             newdoc.PageSetup.HeaderDistance = 30.0f;
             newdoc.PageSetup.FooterDistance = 25.0f;
             //页眉
-            newapp.ActiveWindow.View.Type = WdViewType.wdOutlineView;
+            newapp.ActiveWindow.View.Type = WdViewType.wdPrintView;
             newapp.ActiveWindow.View.SeekView = WdSeekView.wdSeekPrimaryHeader;
             newapp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
             newapp.ActiveWindow.ActivePane.Selection.Font.Size = 12.0f;

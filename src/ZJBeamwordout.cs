@@ -406,7 +406,7 @@ namespace 吊装助理
             newdoc.PageSetup.HeaderDistance = 30.0f;
             newdoc.PageSetup.FooterDistance = 25.0f;
             //页眉
-            newapp.ActiveWindow.View.Type = WdViewType.wdOutlineView;
+            newapp.ActiveWindow.View.Type = WdViewType.wdPrintView;
             // Header and footer text are written through the selection. SeekView returns to the
             // main document before any body text is written.
             newapp.ActiveWindow.View.SeekView = WdSeekView.wdSeekPrimaryHeader;

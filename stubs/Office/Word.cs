@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdSeekView { wdSeekMainDocument = 0, wdSeekPrimaryHeader = 1, wdSeekPrimaryFooter = 4 }
     public enum WdSeparatorType { wdSeparatorHyphen = 0 }
     public enum WdUnits { wdStory = 6 }
-    public enum WdViewType { wdOutlineView = 2 }
+    public enum WdViewType { wdPrintView = 3 }
 
     public class Application
     {
