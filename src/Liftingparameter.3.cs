@@ -205,7 +205,8 @@ namespace 吊装助理
                 }
 
 
-                BiL = Convert.ToDouble(comboBox4.Text);
+                if (comboBox4.Text == "") BiL = 0;
+                else { BiL = Convert.ToDouble(comboBox4.Text); }
 
                 BiW = Convert.ToDouble(numericUpDown14.Value);
 
