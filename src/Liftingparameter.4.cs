@@ -227,7 +227,7 @@ namespace 吊装助理
         private void CalFak()
         {
             // A failed conversion, a blank cell or a value outside a NumericUpDown's range stops
-            // the rest of this method silently. Controls already set keep their values.
+            // the rest of this method and shows a message. Controls already set keep their values.
             try
             {
                 double dmax = 0;
@@ -317,11 +317,12 @@ namespace 吊装助理
                     double n2 = Convert.ToDouble(maindatagridview[8, index].Value);
                     double nn = n1 / n2;                                            //计算扩散角
                     double jsr = 0;
-                    // lhb = z / minhb is measured against the smaller of numericUpDown20 and
-                    // numericUpDown21 / numericUpDown33 / 2. With numericUpDown33 at 0, the
-                    // decimal division throws DivideByZeroException and CalFak ends without a
-                    // message.
-                    decimal minhb = Math.Min(numericUpDown20.Value, Convert.ToDecimal(numericUpDown21.Value / numericUpDown33.Value / 2));
+                    // lhb = z / minhb is measured against the smaller of the selected layout's
+                    // length and its width / count / 2. With that count at 0, the decimal
+                    // division throws DivideByZeroException and CalFak ends with a message.
+                    decimal minhb = tabControl3.SelectedIndex == 1
+                        ? Math.Min(numericUpDown43.Value, Convert.ToDecimal(numericUpDown44.Value * 2 / numericUpDown40.Value / 2))
+                        : Math.Min(numericUpDown20.Value, Convert.ToDecimal(numericUpDown21.Value / numericUpDown33.Value / 2));
                     double lhb = z / (double)(double)minhb;
                     //扩散角计算表格
                     if (nn >= 0 && nn <= 3)
@@ -372,7 +373,7 @@ namespace 吊装助理
                     numericUpDown23.Value = (decimal)jsr;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show("地基承载力或扩散角计算失败，请检查输入参数：" + ex.Message); }
         }
 
         private void numericUpDown18_ValueChanged(object sender, EventArgs e)
