@@ -314,6 +314,7 @@ namespace 吊装助理
                 mycon.Close();
                 mycon.Dispose();
 
+                Lifttype = "";
                 for (int i = 0; i < p; i++)
                 {
                     if (G <= Convert.ToDouble(array1[i, 1]) && M <= Convert.ToDouble(array1[i, 2]) / 10 * 0.7
@@ -323,8 +324,8 @@ namespace 吊装助理
                         break;
                     }
                 }
-                // Lifttype is not cleared here. The message shows only when it was empty before
-                // the call and no row matched.
+                // Lifttype is cleared before the scan, so the message shows whenever no row
+                // matched.
                 if (Lifttype == "")
                 {
                     MessageBox.Show("数据库里的吊车无法满足要求，请选用其他型号的吊车");
@@ -484,6 +485,8 @@ namespace 吊装助理
                 // XLBiL is compared against in the Isheight mode, so it must start at 0 for each
                 // check.
                 DGWeight = 0;
+                DGType = "";
+                DGLoad = 0;
 
                 List<string> DGCB = new List<string> { "q12T_STC120T", "q16T_STC160E", "q20T_STC200T5", "q25T_STC250C5",
                 "q35T_STC350C5", "q40T_STC400T5", "q50T_STC500E", "q55T_STC550T5", "q90T_STC900T",
@@ -1304,7 +1307,10 @@ namespace 吊装助理
                     if (Fb.Items.Count != 0)
                         Fb.SelectedIndex = 0; //原来不加这个条件会出错
 
-                    FbAangle.SelectedIndex = AuCW.SelectedIndex = CQPZ.SelectedIndex = GK.SelectedIndex = ZTState.SelectedIndex = 0;
+                    CQPZ.SelectedIndex = GK.SelectedIndex = ZTState.SelectedIndex = 0;
+                    if (AuCW.Items.Count != 0)
+                        AuCW.SelectedIndex = 0;
+                    FbAangle.SelectedIndex = 0;
                 }
             }
             catch (Exception e)
@@ -1445,7 +1451,10 @@ namespace 吊装助理
                     }
                     else
                     {
-                        FbAangle.SelectedIndex = AuCW.SelectedIndex = CQPZ.SelectedIndex = GK.SelectedIndex = ZTState.SelectedIndex = 0;
+                        CQPZ.SelectedIndex = GK.SelectedIndex = ZTState.SelectedIndex = 0;
+                        if (AuCW.Items.Count != 0)
+                            AuCW.SelectedIndex = 0;
+                        FbAangle.SelectedIndex = 0;
                     }
                 }
             }
