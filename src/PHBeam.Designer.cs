@@ -452,6 +452,7 @@ namespace 吊装助理
             comboBox24.Text = P.strProfileName;
 
             //循环调用自动选材
+            bool found = false;
             for (int j = comboBox24.SelectedIndex; j < comboBox24.Items.Count; j++)
             {
                 ψx = 0;
@@ -592,7 +593,7 @@ namespace 吊装助理
 
                 //局部稳定验算
 
-                double FS = Math.Sqrt(fy / 235);
+                double FS = Math.Sqrt(235 / fy);
 
                 double p= Math.Max(Rx, Ry);
 
@@ -627,7 +628,7 @@ namespace 吊装助理
                 }
                 else if (list4.Contains(comboBox23.Text))
                 {
-                    double a1 = (B - tw) / (1 * t);//翼缘板自由外伸宽度b与其厚度t之比
+                    double a1 = (B - tw) / (2 * t);//翼缘板自由外伸宽度b与其厚度t之比
 
                     xz.compare(a1, (10 + 0.1 * p) * FS, "翼缘板自由外伸宽度b与其厚度t之比");
 
@@ -684,7 +685,7 @@ namespace 吊装助理
                     }
                     else 
                     {
-                        double a1 = (B - tw) * 2 / t;
+                        double a1 = (B - 2 * tw) / t;
 
                         xz.compare(a1, 40 * FS, "壁板宽度b与其厚度t之比");
 
@@ -719,8 +720,12 @@ namespace 吊装助理
                 //符合要求，停止循环
                 comboBox24.SelectedIndex = j;
 
-
+                found = true;
                 break;
+            }
+            if (!found)
+            {
+                MessageBox.Show("截面库中没有满足要求的截面，请调整参数或添加截面");
             }
            
         }
