@@ -99,9 +99,9 @@ namespace 吊装助理
             //宽厚比限制
             double fai;
             double lamda1;
-            // Example: fy = 345 gives fai ≈ 1.21, a tube d/t limit of 100 × 345 / 235 ≈ 146.8 and
-            // a plate-panel limit of about 48.5.
-            fai = Math.Sqrt(fy / 235.0);
+            // Example: fy = 345 gives fai ≈ 0.83, a tube d/t limit of 100 × 235 / 345 ≈ 68.1 and
+            // a plate-panel limit of about 33.0.
+            fai = Math.Sqrt(235.0 / fy);
             lamda1 = Math.Max(Rx, Ry);
             // λ below 30 is set to 0, not 30, and λ above 100 is capped at 100. Example: with fai
             // = 1, λ = 60 gives a flange limit of 16 and a web limit of 55. λ = 20 gives 10 and
@@ -131,7 +131,7 @@ namespace 吊装助理
             else if (list4.Contains(comboBox23.Text))
             {
                 //H型钢
-                double kgbsd = (B - tw) / t;
+                double kgbsd = (B - tw) / (2.0 * t);
                 ycl.compare(kgbsd, (10.0 + 0.1 * lamda1) * fai, "翼缘板自由外伸宽度b与其厚度t之比");
                 double fgbsd = (H - 2.0 * t) / tw;
                 ycl.compare(fgbsd, (25.0 + 0.5 * lamda1) * fai, "腹板净高h0与其厚度tw之比");
@@ -168,7 +168,7 @@ namespace 吊装助理
                 }
                 else
                 {
-                    double bbhd = (B - tw) * 2.0 / t;
+                    double bbhd = (B - 2.0 * tw) / t;
                     ycl.compare(bbhd, 40.0 * fai, "壁板宽度b与其厚度t之比");
                     double fgbsd = (H - 2.0 * t) / tw;
                     ycl.compare(fgbsd, 40.0 * fai, "腹板净高h0与其厚度tw之比");

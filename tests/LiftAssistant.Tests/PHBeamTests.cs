@@ -88,6 +88,17 @@ namespace LiftAssistant.Tests
         }
 
         [Fact]
+        public void CheckNarrowsTubeLimitForStrongerSteel()
+        {
+            var f = Design4t();
+            Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "comboBox17").Text = "Q345"));
+            Assert.Empty(Ui.CloseBoxes(() => Click(f, "button4_Click")));
+            // Φ133×5：d/t = 26.6 ≤ 100×235/345 = 68.12
+            Assert.Contains("圆管外径d与壁厚t之比26.60 ≤ 68.12", C<RichTextBox>(f, "richpdjl").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void ShacklesForGbShtAndUs()
         {
             var f = Open();
