@@ -117,6 +117,8 @@ namespace 吊装助理
                 cmd.Dispose();//'释放cmd
                 conn.Close();//'关闭数据库
                 conn.Dispose();//'释放conn
+                strProfileName = "";
+                t = 0;
                 for (int i = 0; i < n; i++)
                 {
                     // The comparison is inclusive, so a section whose area exactly equals A1 is
@@ -193,8 +195,8 @@ namespace 吊装助理
                     LD[n1, 0] = reader["ID"];
                     LD[n1, 1] = reader["R"];
                     int N2 = 2;
-                    // Always reads L1 to L30 here, whatever N1 the crane type later uses.
-                    while (!(N2 > 31))
+                    // Reads L1 upward until a column is missing, whatever N1 the crane type later uses.
+                    while (!(N2 > 99) && HasColumn(reader, "L" + (N2 - 1).ToString("0")))
                     {
                         LD[n1, N2] = reader["L" + (N2 - 1).ToString("0")];
                         N2 = N2 + 1;
@@ -388,6 +390,18 @@ namespace 吊装助理
             {
                 MessageBox.Show(error.ToString() + "数据存取错误，请修改设计参数后重试！");
             }
+        }
+        //判断列是否存在
+        private static bool HasColumn(OleDbDataReader reader, string name)
+        {
+            for (int k = 0; k < reader.FieldCount; k++)
+            {
+                if (string.Equals(reader.GetName(k), name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
         //去除重复项
         private void RemoveRepeatItem(ComboBox cbb)
