@@ -553,14 +553,14 @@ namespace 吊装助理
                 comboBox6.SelectedItem.ToString() == "6×19W+FC" || comboBox6.SelectedItem.ToString() == "6×25Fi+FC" ||
                 comboBox6.SelectedItem.ToString() == "6×26WS+FC" || comboBox6.SelectedItem.ToString() == "6×31WS+FC")
             {
-                if (d0 < 12 || d0 > 64)
+                if (d0 < 12 || d0 > 48)
                 {
                     MessageBox.Show("请注意：钢丝绳直径D=" + d0 + "超出GB/T 8918-2006的范围(12-48mm)，需要定制生产!");
                 }
             }
             else
             {
-                if (d0 < 12 || d0 > 40)
+                if (d0 < 12 || d0 > 64)
                 {
                     MessageBox.Show("请注意：钢丝绳直径D=" + d0 + "超出GB/T 8918-2006的范围(12-64mm)，需要定制生产!");
                 }
