@@ -120,6 +120,7 @@ namespace 吊装助理
                         {
                             // The column after this one is recorded before the test, so the next
                             // click resumes past this cell even when it matches and returns.
+                            selR = ri;
                             selC = ci + 1; //记录点
                             // Earlier colour marks are reset to black as the scan passes each
                             // cell.
@@ -150,8 +151,8 @@ namespace 吊装助理
                                         if (tabControl1.SelectedTab.Text == "替换")
                                         {
                                             // Replace swaps every occurrence within the cell,
-                                            // taking the converted cell text as its source.
-                                            dgv.Rows[ri].Cells[ci].Value = strGsz.Replace(strFind,txtFindReplaceText.Text);
+                                            // taking the cell's original text as its source.
+                                            dgv.Rows[ri].Cells[ci].Value = ReplaceMatched(dgv.Rows[ri].Cells[ci].Value.ToString(), strGsz, strFind, txtFindReplaceText.Text);
                                         }
                                         dgv.Rows[ri].Cells[ci].Selected = true;
                                         if (checkBox4.Checked)
@@ -168,7 +169,7 @@ namespace 吊装助理
                                     {
                                         if (tabControl1.SelectedTab.Text == "替换")
                                         {
-                                            dgv.Rows[ri].Cells[ci].Value = strGsz.Replace(strFind,txtFindReplaceText.Text);
+                                            dgv.Rows[ri].Cells[ci].Value = ReplaceMatched(dgv.Rows[ri].Cells[ci].Value.ToString(), strGsz, strFind, txtFindReplaceText.Text);
                                         }
                                         dgv.Rows[ri].Cells[ci].Selected = true;
                                         if (checkBox4.Checked)
@@ -184,13 +185,13 @@ namespace 吊装助理
                         if (selC == dgv.ColumnCount)
                         {
                             //如果一行已查完，则转到下一行
-                            selR++;
+                            selR = ri + 1;
                             selC = 0;
                         }
                     }
 
                     // Past the last row, the scan wraps back to the top for the next click.
-                    if (selR == dgv.Rows.Count)
+                    if (ri == dgv.Rows.Count - 1)
                     {
                         //已经查完
                         selR = 0;
@@ -237,7 +238,7 @@ namespace 吊装助理
                                         if (tabControl1.SelectedTab.Text == "替换")
                                         {
                                             dgv.Rows[ri].Cells[ci].Value =
-                                                strGsz.Replace(strFind,txtFindReplaceText
+                                                ReplaceMatched(dgv.Rows[ri].Cells[ci].Value.ToString(), strGsz, strFind, txtFindReplaceText
                                                     .Text);
                                         }
 
@@ -254,7 +255,7 @@ namespace 吊装助理
                                         if (tabControl1.SelectedTab.Text == "替换")
                                         {
                                             dgv.Rows[ri].Cells[ci].Value =
-                                                strGsz.Replace(strFind,
+                                                ReplaceMatched(dgv.Rows[ri].Cells[ci].Value.ToString(), strGsz, strFind,
                                                     txtFindReplaceText.Text);
                                         }
 
@@ -295,6 +296,20 @@ namespace 吊装助理
             }
 
             return new string(c);
+        }
+
+        private static string ReplaceMatched(string original, string converted, string find, string replacement)
+        {
+            var sb = new System.Text.StringBuilder();
+            int start = 0;
+            int idx;
+            while ((idx = converted.IndexOf(find, start, StringComparison.Ordinal)) > -1)
+            {
+                sb.Append(original, start, idx - start).Append(replacement);
+                start = idx + find.Length;
+            }
+            sb.Append(original, start, original.Length - start);
+            return sb.ToString();
         }
 
     

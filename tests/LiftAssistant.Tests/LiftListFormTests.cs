@@ -69,7 +69,7 @@ namespace LiftAssistant.Tests
             Ui.Field<TextBox>(s, "txtFindTextB").Text = "d18";
             Ui.Field<TextBox>(s, "txtFindReplaceText").Text = "d20";
             Assert.Empty(Ui.CloseBoxes(() => Ui.Call(s, "btnFindAll_Click", null, EventArgs.Empty)));
-            Assert.Equal(new[] { "gb8918:d20-6×37", "D型卸扣 S(6) 3.2t" }, Models(grid));
+            Assert.Equal(new[] { "GB8918:d20-6×37", "D型卸扣 S(6) 3.2t" }, Models(grid));
             s.Close();
             f.Close();
         }
