@@ -483,6 +483,8 @@ namespace 吊装助理
 							// This is 3.14 × d, so d = 40 gives 125.6 mm. Only the welded thin
 							// tube replaces it with outer plus inner circles.
 							this.Zhouchang = 3.14 * this.d;
+							this.AA = this.p * this.d * 1000.0 / 100.0 / 10000.0;
+							this.An = 0.0;
 							if (Sectype == "焊接薄壁圆钢管")
 							{
 								this.t = Convert.ToDouble(oleDbDataReader["t"]);
@@ -650,7 +652,7 @@ namespace 吊装助理
 							// fills the whole section.
 							this.tw = this.B;
 							this.t = this.H / 2.0;
-							this.Zhouchang = 4.0 * this.H + 4.0 * this.B;
+							this.Zhouchang = 2.0 * (this.H + this.B);
 							// Uses a perimeter of 2(H + B), so H = 100 and B = 50 give 0.30 m² per
 							// metre.
 							this.AA = 2.0 * (this.H + this.B) * 1000.0 / 100.0 / 10000.0;
@@ -748,7 +750,7 @@ namespace 吊装助理
 									this.T1 = Convert.ToDouble(oleDbDataReader["T1"]);
 									this.T1 = Convert.ToDouble(oleDbDataReader["T1"]);
 									this.tw = Convert.ToDouble(oleDbDataReader["tw"]);
-									this.Zhouchang = 2.0 * (this.H + this.B + this.B - this.tw);
+									this.Zhouchang = 2.0 * (this.H + this.B1 + this.B2 - this.tw);
 									if (oleDbDataReader["Ix"] != null)
 									{
 										this.Ix = Convert.ToDouble(oleDbDataReader["Ix"]);
