@@ -63,6 +63,8 @@ namespace 吊装助理
         }
         private void ActiveMdiChild_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.Cancel)
+                return;
             TabPage tPage = this.htTabPages[(sender as Form) as Form] as TabPage;
             tPage.Dispose();
             this.htTabPages.Remove((sender as Form) as Form);
