@@ -20,6 +20,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 // The Tag must be the box's zero-based position in the rate array, and it must
                 // match the output index that box is written from below. Otherwise the typed value
@@ -181,6 +182,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / MessRate[indexTB];
@@ -318,6 +320,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / ForceRate[indexTB];
@@ -391,6 +394,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / PressureRate[indexTB];
@@ -482,6 +486,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / EngerRate[indexTB];
@@ -574,6 +579,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / PowerRate[indexTB];
@@ -661,6 +667,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / SpeedRate[indexTB];
@@ -729,6 +736,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 // A Tag outside 0 to 4 matches no branch. inputValue then stays 0, and all five
                 // boxes are rewritten, including the sender.
@@ -798,6 +806,7 @@ namespace 吊装助理
                 if (tb.Text == "")
                 {
                     tb.Text = "0";
+                    tb.SelectionStart = tb.Text.Length;
                 }
                 indexTB = Convert.ToInt32(tb.Tag);
                 inputValue = double.Parse(tb.Text) / TimeRate[indexTB];

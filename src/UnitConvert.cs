@@ -524,7 +524,7 @@ namespace 吊装助理
 			try{
 				// An emptied box is written back as "0" so Double.Parse succeeds, and every other
 				// box then drops to 0.
-				if(tbx.Text == "") tbx.Text = "0";
+				if(tbx.Text == "") { tbx.Text = "0"; tbx.SelectionStart = tbx.Text.Length; }
 				// Tag must convert to an integer inside LengthRate's bounds. A null Tag converts
 				// to 0; a non-numeric or out-of-range Tag throws and ends in the message box
 				// below.
@@ -705,7 +705,7 @@ namespace 吊装助理
 			//格式检查
 			try
 			{
-				if (tbx.Text == "") tbx.Text = "0";
+				if (tbx.Text == "") { tbx.Text = "0"; tbx.SelectionStart = tbx.Text.Length; }
 				indexTB = Convert.ToInt32(tbx.Tag);
 				// Tag must index AreaRate, so it must be 0 to 14.
 				inputValue = Double.Parse(tbx.Text) / AreaRate[indexTB];
