@@ -1356,7 +1356,7 @@ namespace 吊装助理
                         neihangbb2.Entities.Add(lineardimbb4);
                         neihangbb2.Entities.Add(lineardimbb5);
                         neihangbb2.Entities.Add(lineardimbb6);
-                        MText mtext3bb = new MText("件7", new netDxf.Vector2(-50 * DrawScale, -4.5 * dx - 40 * DrawScale), style2.Height, 0, style1);
+                        MText mtext3bb = new MText("件5", new netDxf.Vector2(-50 * DrawScale, -4.5 * dx - 40 * DrawScale), style2.Height, 0, style1);
                         neihangbb2.Entities.Add(mtext3bb);
                         Insert insert9bb = new Insert(neihangbb2);
                         insert9bb.Position = new netDxf.Vector3(movex2 + movex1, -y - dx - ax - 250 * DrawScale, 0);
@@ -1394,7 +1394,7 @@ namespace 吊装助理
                         neihangbbx.Entities.Add(lineardimbb2x);
                         neihangbbx.Entities.Add(lineardimbb3x);
                         neihangbbx.Entities.Add(lineardimbb4x);
-                        MText mtext4bbx = new MText("件8", new netDxf.Vector2(-50 * DrawScale, -3.5 * dx - 40 * DrawScale), style2.Height, 0, style1);
+                        MText mtext4bbx = new MText("件6", new netDxf.Vector2(-50 * DrawScale, -3.5 * dx - 40 * DrawScale), style2.Height, 0, style1);
                         neihangbbx.Entities.Add(mtext4bbx);
 
                         Insert insert9bbx = new Insert(neihangbbx);
@@ -1481,7 +1481,7 @@ namespace 吊装助理
                 // mm² × thickness / 1000 gives cm³, × 7.85 gives grams of steel, and / 1000 gives
                 // kg. Example: 10000 mm² at T=20 is 200 cm³, 1570 g, 1.57 kg.
                 double mz13b = mz13 * T / 10 / 10 / 10 * 7.85 / 1000;
-                mz21 = 0.5 * (2 * (dx / 2 + ax) * System.Math.Cos(Math.PI / (180 / startanglex)) + B) * (H + (dx / 2 + ax) * System.Math.Sin(Math.PI / (180 / startanglex))) + 3.14 * (dx / 2 + ax) * (dx / 2 + ax) * (180 - 2 * startanglex) / 360 - 1 * (dx / 2 + ax) * System.Math.Sin(Math.PI / (180 / startanglex)) - 3.14 * dx / 2 * dx / 2;
+                mz21 = 0.5 * (2 * (dx / 2 + ax) * System.Math.Cos(Math.PI / (180 / startanglex)) + Bx) * (Hx + (dx / 2 + ax) * System.Math.Sin(Math.PI / (180 / startanglex))) + 3.14 * (dx / 2 + ax) * (dx / 2 + ax) * (180 - 2 * startanglex) / 360 - 1 * (dx / 2 + ax) * System.Math.Sin(Math.PI / (180 / startanglex)) - 3.14 * dx / 2 * dx / 2;
                 double mz21b = mz21 * Tx / 10 / 10 / 10 * 7.85 / 1000;
                 // A plate strip B wide through the beam depth (y01 - H). It is counted only in the
                 // combined row used for non-open sections.
