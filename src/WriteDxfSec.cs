@@ -120,10 +120,10 @@ namespace 吊装助理
 
 
 
-            // The diametric dimension is attached to the outer circle cs2 at 30°. UserText
-            // replaces the measured value, so the label reads Φd (Φ100 in the example) while the
-            // arrows span d + 2t (110).
-            DiametricDimension radDim1 = new DiametricDimension(cs2, 30, dimst);
+            // The diametric dimension is attached to the inner circle cs1 at 30°. UserText
+            // replaces the measured value, so the label reads Φd (Φ100 in the example), matching
+            // the span of the arrows.
+            DiametricDimension radDim1 = new DiametricDimension(cs1, 30, dimst);
             // With the position set manually, the dimension uses TextReferencePoint instead of
             // placing the text itself.
             radDim1.TextPositionManuallySet = true;
