@@ -171,7 +171,7 @@ namespace 吊装助理
                 dimstyle1.TextVerticalPlacement = DimensionStyleTextVerticalPlacement.Above;
                 dimstyle1.TextInsideAlign = true;
                 dimstyle1.TextDirection = DimensionStyleTextDirection.RightToLeft;
-                DimensionStyle dimstyle2 = DimensionStyle.Iso25;
+                DimensionStyle dimstyle2 = (DimensionStyle)DimensionStyle.Iso25.Clone("ISO-25-2");
                 dimstyle2.CenterMarkSize = 0;
                 dimstyle2.TextHeight = 0.67 * textHeight * DrawScale + 6 * B / 200;
                 dimstyle2.ArrowSize = 0.67 * arrowSize * DrawScale + 6 * B / 200;
@@ -182,7 +182,7 @@ namespace 吊装助理
                 dimstyle2.TextVerticalPlacement = DimensionStyleTextVerticalPlacement.Above;
                 dimstyle2.TextInsideAlign = true;
                 dimstyle2.TextDirection = DimensionStyleTextDirection.RightToLeft;
-                DimensionStyle dimstyle3 = DimensionStyle.Iso25;
+                DimensionStyle dimstyle3 = (DimensionStyle)DimensionStyle.Iso25.Clone("ISO-25-3");
                 dimstyle3.CenterMarkSize = 0;
                 dimstyle3.TextHeight = 0.5 * textHeight * DrawScale + 6 * B / 200;
                 dimstyle3.ArrowSize = 0.5 * arrowSize * DrawScale + 6 * B / 200;
@@ -193,7 +193,7 @@ namespace 吊装助理
                 dimstyle3.TextVerticalPlacement = DimensionStyleTextVerticalPlacement.Above;
                 dimstyle3.TextInsideAlign = true;
                 dimstyle3.TextDirection = DimensionStyleTextDirection.RightToLeft;
-                DimensionStyle dimstyle4 = DimensionStyle.Iso25;
+                DimensionStyle dimstyle4 = (DimensionStyle)DimensionStyle.Iso25.Clone("ISO-25-4");
                 dimstyle4.CenterMarkSize = 0;
                 // Only the B term varies here. With B=200, text is 14 and arrows 11 whatever the
                 // span.

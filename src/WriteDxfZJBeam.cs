@@ -169,7 +169,7 @@ namespace 吊装助理
                 style1.TextVerticalPlacement = DimensionStyleTextVerticalPlacement.Above;
                 style1.TextInsideAlign = true;
                 style1.TextDirection = DimensionStyleTextDirection.RightToLeft;
-                DimensionStyle style2 = DimensionStyle.Iso25;
+                DimensionStyle style2 = (DimensionStyle)DimensionStyle.Iso25.Clone("ISO-25-2");
                 style2.CenterMarkSize = 0;
                 style2.TextHeight = 0.67 * textHeight * scale + 6 * B / 200;
                 style2.ArrowSize = 0.67 * arrowSize * scale + 6 * B / 200;
@@ -180,7 +180,7 @@ namespace 吊装助理
                 style2.TextVerticalPlacement = DimensionStyleTextVerticalPlacement.Above;
                 style2.TextInsideAlign = true;
                 style2.TextDirection = DimensionStyleTextDirection.RightToLeft;
-                DimensionStyle style3 = DimensionStyle.Iso25;
+                DimensionStyle style3 = (DimensionStyle)DimensionStyle.Iso25.Clone("ISO-25-3");
                 style3.CenterMarkSize = 0;
                 style3.TextHeight = 0.5 * textHeight * scale + 6 * B / 200;
                 style3.ArrowSize = 0.5 * arrowSize * scale + 6 * B / 200;
@@ -191,7 +191,7 @@ namespace 吊装助理
                 style3.TextVerticalPlacement = DimensionStyleTextVerticalPlacement.Above;
                 style3.TextInsideAlign = true;
                 style3.TextDirection = DimensionStyleTextDirection.RightToLeft;
-                DimensionStyle style4 = DimensionStyle.Iso25;
+                DimensionStyle style4 = (DimensionStyle)DimensionStyle.Iso25.Clone("ISO-25-4");
                 style4.CenterMarkSize = 0;
                 style4.TextHeight = 8 + 6 * B / 200;
                 style4.ArrowSize = 5 + 6* B / 200;
@@ -516,18 +516,18 @@ namespace 吊装助理
                         HasHookline = true,
                         Layer = textLayer
                     }; leader4.Update(true); dxf.AddEntity(leader4);
-                }
 
-                LinearDimension jqjdimension1 = new LinearDimension(new Vector2(-dx - 2 * t3, -jqhx - dx / 2), new Vector2(0, -jqhx - dx / 2), 4 * d + 30 * scale, 0, style1)
+                LinearDimension jqjdimension1 = new LinearDimension(new Vector2(-d - 2 * t3, -jqh - d / 2), new Vector2(0, -jqh - d / 2), 4 * d + 30 * scale, 0, style1)
                 {
                     Layer = textLayer
                 };
                 dxf.AddEntity(jqjdimension1);
-                LinearDimension jqjdimension2 = new LinearDimension(new Vector2(0, -jqhx - dx / 2), new Vector2(dx + 2 * t3, -jqhx - dx / 2), 4 * d + 30 * scale, 0, style1)
+                LinearDimension jqjdimension2 = new LinearDimension(new Vector2(0, -jqh - d / 2), new Vector2(d + 2 * t3, -jqh - d / 2), 4 * d + 30 * scale, 0, style1)
                 {
                     Layer = textLayer
                 };
                 dxf.AddEntity(jqjdimension2);
+                }
 
                 x1 = -T / 2;
                 y1 = -d / 2;
@@ -1114,7 +1114,7 @@ namespace 吊装助理
                 {
                     MText text_t33 = new MText("T=" + t3.ToString("0"), new Vector2(650, -399), 8,0, ts1);
                     MText text_t34 = new MText(CZ + "B", new Vector2(735, -399), 8,0, ts1);
-                    MText text_t35 = new MText("8", new Vector2(808, -399), 8,0, ts1);
+                    MText text_t35 = new MText("4", new Vector2(808, -399), 8,0, ts1);
                     MText text_t36 = new MText((gap7).ToString("0.00"), new Vector2(851, -399), 8,0, ts1);
                     MText text_t37 = new MText((4 * gap7).ToString("0.00"), new Vector2(904, -399), 8,0, ts1);
                     tukuang.Entities.Add(text_t33);

@@ -82,6 +82,7 @@ namespace netDxf.Tables
         internal string Name = "ISO-25";
         double textHeight = 2.5, arrowSize = 2.5;
         public static DimensionStyle Iso25 => new DimensionStyle();
+        public object Clone(string newName) { var c = (DimensionStyle)MemberwiseClone(); c.Name = newName; return c; }
         public double CenterMarkSize { get; set; } = 2.5;
         public double TextHeight { get => textHeight; set => textHeight = value > 0 ? value : throw new ArgumentOutOfRangeException(nameof(value)); }
         public double ArrowSize { get => arrowSize; set => arrowSize = value >= 0 ? value : throw new ArgumentOutOfRangeException(nameof(value)); }
