@@ -19,7 +19,7 @@ namespace 吊装助理
         };
 
         /// <summary>
-        /// H 截面高度(mm)，l1 自由长度(mm)，e = sqrt(fy/235)；Q235 以外的钢号乘以 235/fy
+        /// H 截面高度(mm)，l1 自由长度(mm)，e = sqrt(235/fy)；Q235 以外的钢号乘以 e² = 235/fy
         /// </summary>
         public void FindQ(double H, double l1, double e)
         {
@@ -27,7 +27,7 @@ namespace 吊装助理
             double l = Math.Min(10, Math.Max(2, l1 / 1000));
             int i = Math.Min(7, (int)Math.Floor(l - 2));
             double v = row[i] + (row[i + 1] - row[i]) * (l - 2 - i);
-            φb = v / (e * e);
+            φb = v * e * e;
         }
     }
 }

@@ -130,8 +130,8 @@ namespace 吊装助理
                     if (xz.CL == Color.Red) continue;
                     double λy = lsum / iy;
                     double b1 = (lsum * t) / (B * H);
-                    // For fy = 345 this gives about 1.21.
-                    double εk = Math.Sqrt(fy / 235);
+                    // For fy = 345 this gives about 0.83.
+                    double εk = Math.Sqrt(235 / fy);
                     double φb1 = 0; double φb = 0;
                     if (list1.Contains(comboBox23.Text))
                     {
@@ -140,7 +140,7 @@ namespace 吊装助理
                         {
                             φb1 = 0.95;
                         }
-                        φb = φb1 * 4320 * A * H * (Math.Sqrt(1 + (λy * t / (4.4 * (H))) * (λy * t / (4.4 * (H)))) + 0) * εk / (λy * λy * Wx);
+                        φb = φb1 * 4320 * A * H * (Math.Sqrt(1 + (λy * t / (4.4 * (H))) * (λy * t / (4.4 * (H)))) + 0) * εk * εk / (λy * λy * Wx);
                         if (φb > 0.6)
                         {
                             // Values above 0.6 are reduced and capped at 1. For example, 0.9
@@ -323,14 +323,14 @@ namespace 吊装助理
                     }
 
                     double ptcy = 0;
-                    ptcy = s / (ψx * A) + βmx * Mx / (γx * Wx * (1 - 0.8 * N / EulerE)) + cj1 * βty * My / (cj2 * Wy);  //稳定应力
+                    ptcy = s / (ψx * A) + βmx * Mx / (γx * Wx * (1 - 0.8 * s / EulerE)) + cj1 * βty * My / (cj2 * Wy);  //稳定应力
                     xz.compare(ptcy, Convert.ToDouble(numericUpDown65.Value) * f, "X向稳定应力");
                     if (xz.CL == Color.Red) continue;
                     textBox10.Text = ptcy.ToString("0.00");
                     textBox10.BackColor = xz.CL;
 
                     double ยอดรวม = 0;
-                    ยอดรวม = s / (ψy * A) + cj1 * βtx * Mx / (ktw * Wx) + βmy * My / (γy * Wy * (1 - 0.8 * N / EulerE1)); //稳定应力
+                    ยอดรวม = s / (ψy * A) + cj1 * βtx * Mx / (ktw * Wx) + βmy * My / (γy * Wy * (1 - 0.8 * s / EulerE1)); //稳定应力
                     xz.compare(ยอดรวม, Convert.ToDouble(numericUpDown65.Value) * f, "Y向稳定应力");
                     if (xz.CL == Color.Red) continue;
                     textBox8.Text = ยอดรวม.ToString("0.00");
