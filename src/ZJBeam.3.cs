@@ -159,7 +159,7 @@ namespace 吊装助理
               
                 yjqd = ((yjzc*T)/ (tw* yjcyqd));
                 
-               xz.compare(yjqd, Convert.ToDouble(numericUpDown65.Value) * fv, "局部承压强度");
+               xz.compare(yjqd, Convert.ToDouble(numericUpDown65.Value) * f, "局部承压强度");
 
                 //折算应力
               double electric = 0;
@@ -180,9 +180,9 @@ namespace 吊装助理
 
                 double llt = xs / iy;
                 double 截面不对称影响系数m = xs * t / (B * H);
-                // The grade factor is √(fy/235); fy = 345 gives 1.212. The stability and web
+                // The grade factor is √(235/fy); fy = 345 gives 0.825. The stability and web
                 // limits below scale with it.
-                double 钢号修正系数 = Math.Sqrt(fy / 235);
+                double 钢号修正系数 = Math.Sqrt(235 / fy);
                 double 稳定系数alpha = 0;
                 double ql = 0;
                 // For list1, m = xs·t/(B·H). α = 0.69 + 0.13·m while m ≤ 2, and 0.95 above that.
@@ -197,7 +197,7 @@ namespace 吊装助理
                         稳定系数alpha = 0.95;
                     }
 
-                    ql = 稳定系数alpha * 4320 * A * H / (llt * llt * Wx) * (Math.Sqrt(1 + ((llt * t) / (4.4 * H)) * ((llt * t) / (4.4 * H))) + 0) * 钢号修正系数;
+                    ql = 稳定系数alpha * 4320 * A * H / (llt * llt * Wx) * (Math.Sqrt(1 + ((llt * t) / (4.4 * H)) * ((llt * t) / (4.4 * H))) + 0) * 钢号修正系数 * 钢号修正系数;
                     if (ql > 0.6)
                     {
                         // Values above 0.6 become 1.07 − 0.282/φ, capped at 1. For example, 0.9
@@ -229,7 +229,7 @@ namespace 吊装助理
                 else if (list4.Contains(comboBox23.Text))
                 {
                     double xzbffs = 2 * B;
-                    // No stability check when H/b0 ≤ 6 and span/b0 ≤ 95·fy/235; the grade factor
+                    // No stability check when H/b0 ≤ 6 and span/b0 ≤ 95·235/fy; the grade factor
                     // is squared here. With fy = 235, the span limit is 95·b0.
                     if (((H / xzbffs) <= 6 && (xs) / xzbffs <= 95 * 钢号修正系数 * 钢号修正系数))
                     {
@@ -405,7 +405,7 @@ namespace 吊装助理
                 double ydywj = 0;
                 
                 xdywj = F / (ψx * A)
-                        + kjqd * V1 / (ymmin * Wx * (1 - 0.8 * N / EGA))
+                        + kjqd * V1 / (ymmin * Wx * (1 - 0.8 * F / EGA))
                         + bm * fjsf * M1 / (bm1 * Wy);
 
                 xz.compare(xdywj, Convert.ToDouble(numericUpDown65.Value) * f, "X向稳定应力");
@@ -414,7 +414,7 @@ namespace 吊装助理
                
                 ydywj = F / (ψy * A)
                          + bm * szgd * V1 / (Wxmin * Wx)
-                         + tjlt * M1 / (ymxfz * Wy * (1 - 0.8 * N / EGA1));
+                         + tjlt * M1 / (ymxfz * Wy * (1 - 0.8 * F / EGA1));
                 xz.compare(ydywj, Convert.ToDouble(numericUpDown65.Value) * f, "Y向稳定应力");
 
                 textBox8.Text = ydywj.ToString("0.00");
@@ -779,7 +779,7 @@ namespace 吊装助理
 
             saveFileDialog1.Filter = "dxf(*.dxf)|*.dxf|All files(*.*)|*.*";
             saveFileDialog1.RestoreDirectory = true;
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
             try
             {
