@@ -77,8 +77,8 @@ namespace 吊装助理
             {
 
                 // Atan2 returns radians, so dividing by π/180 gives degrees. For example h1 = 3
-                // and L12 = 3 give 45. The warning does not stop the calculation, and exactly 45
-                // also shows it.
+                // and L12 = 3 give 45. The warning does not stop the calculation unless the angle
+                // is 0, and exactly 45 also shows it.
                 QJ = Math.Atan2(h1, L12) / (Math.PI / 180);
                 if (QJ > 45)
                 {
@@ -87,6 +87,7 @@ namespace 吊装助理
                 else
                 {
                     MessageBox.Show("钢丝绳角度不易小于45度，请调整相关尺寸。");
+                    if (QJ == 0) return;
                 }
             }
             else
@@ -232,12 +233,13 @@ namespace 吊装助理
 
 
             // Unlike the raw values read at the top, L2 and h2 are divided by 1000 here. 2000 and
-            // 3000 give 2 and 3, so the span is 5. The span L2 + h2 must be non-zero, or every
-            // formula below divides by zero.
+            // 3000 give 2 and 3, so the span is 5. A zero span L2 + h2 would divide every formula
+            // below by zero, so the method stops there.
             L2 = (double)numericUpDown20.Value / 1000;
             h2 = (double)numericUpDown19.Value / 1000;
             L1y = L2 + h2;
             L1x = L2 + h2;
+            if (L1y == 0) return;
             //计算吊耳
             if (comboBox4.SelectedIndex == 0)
             {
@@ -366,6 +368,7 @@ namespace 吊装助理
                 else
                 {
                     MessageBox.Show("钢丝绳角度不易小于45度，请调整相关尺寸。");
+                    if (QJ == 0) return;
                 }
             }
             else
@@ -496,6 +499,7 @@ namespace 吊装助理
             h2 = (double)numericUpDown19.Value / 1000;
             L1y = L2 + h2;
             L1x = L2 + h2;
+            if (L1y == 0) return;
             //计算吊耳
             if (comboBox4.SelectedIndex == 0)
             {
