@@ -797,19 +797,19 @@ namespace 吊装助理
                 newdoc.Paragraphs.Last.Range.Text = str; newapp.Selection.EndKey(ref unit, ref missing);
                 newdoc.Paragraphs.Last.Range.Font.Size = 12; newdoc.Paragraphs.Last.Range.Font.Bold = 0; newdoc.Paragraphs.Last.Range.Font.Name = "Times New Roman";
                 fieldtext = Word.WdFieldType.wdFieldEmpty;
-                xiaozhipanduan.compare(σc, (double)numericUpDown65.Value * fv, "局部承压强度");
+                xiaozhipanduan.compare(σc, (double)numericUpDown65.Value * f, "局部承压强度");
                 fieldcode = "eq σc = \\f(ψ×F, tw×lz )  = \\f(ψ×\\R(Fx\\s(2, )+Fy\\s(2, )),tw×lz)= \\f(@ψ×\\R(@Fx\\s(2, )+@Fy\\s(2, )),@tw×@lz) = @KWQD Mpa ";
                 if (xiaozhipanduan.result == true)
                 {
-                    str = "    ≤" + numericUpDown65.Value.ToString("0.00") + "×fv = " + numericUpDown65.Value.ToString("0.00") + "×"
-                          + fv.ToString("0.00") + " =" + ((double)numericUpDown65.Value * fv).ToString("0.00") + " Mpa \n局部承压强度满足要求。\n";
+                    str = "    ≤" + numericUpDown65.Value.ToString("0.00") + "×f = " + numericUpDown65.Value.ToString("0.00") + "×"
+                          + f.ToString("0.00") + " =" + ((double)numericUpDown65.Value * f).ToString("0.00") + " Mpa \n局部承压强度满足要求。\n";
                     fontcolor = WdColor.wdColorBlack;
                 }
                 else
                 {
-                    str = "    >" + numericUpDown65.Value.ToString("0.00") + "×fv = " + numericUpDown65.Value.ToString("0.00") + "×"
-                          + fv.ToString("0.00") + " =" +
-                          ((double)numericUpDown65.Value * fv).ToString("0.00") + " Mpa \n***局部承压强度不满足要求。***\n";
+                    str = "    >" + numericUpDown65.Value.ToString("0.00") + "×f = " + numericUpDown65.Value.ToString("0.00") + "×"
+                          + f.ToString("0.00") + " =" +
+                          ((double)numericUpDown65.Value * f).ToString("0.00") + " Mpa \n***局部承压强度不满足要求。***\n";
                     fontcolor = WdColor.wdColorRed;
                 }
                 isPreserveFormatting = false;
@@ -951,9 +951,9 @@ namespace 吊装助理
                 loyl = s / iy;
                 // Example: l = 6000, t = 13, B = 200 and H = 400 give ξ = 0.975.
                 xi = s * t / (B * H);
-                // va is √(fy/235) and is printed as εk. For fy = 235 it is 1, so the section
+                // va is √(235/fy) and is printed as εk. For fy = 235 it is 1, so the section
                 // limits below keep their base values.
-                va = (double)Math.Sqrt(fy / 235);
+                va = (double)Math.Sqrt(235 / fy);
                 double YZ = 0, φ1 = 0;
                 str = "5. 整体稳定\n"; newdoc.Paragraphs.Last.Range.Font.Size = 14; newdoc.Paragraphs.Last.Range.Font.Bold = 1; newdoc.Paragraphs.Last.Range.Font.Color = WdColor.wdColorBlack;
                 newdoc.Paragraphs.Last.Range.Text = str;
@@ -986,7 +986,7 @@ namespace 吊装助理
                 str = "\n";
                 newapp.ActiveWindow.ActivePane.Selection.InsertAfter(str); newapp.Selection.EndKey(ref unit, ref missing);
                 newdoc.Paragraphs.Last.Range.Font.Size = 12; newdoc.Paragraphs.Last.Range.Font.Bold = 0; newdoc.Paragraphs.Last.Range.Font.Name = "Times New Roman";
-                fieldcode = "eq εk = \\R( \\f(fy,235))= \\R( \\f(@fy,235))= @N ";
+                fieldcode = "eq εk = \\R( \\f(235,fy))= \\R( \\f(235,@fy))= @N ";
                 field = newdoc.Fields.Add(newapp.Selection.Range, ref fieldtext, ref fieldcode, ref isPreserveFormatting);
                 field.ShowCodes = true;
                 replaceword("@fy", fy.ToString("0.00"));
@@ -1007,7 +1007,7 @@ namespace 吊装助理
                     {
                         YZ = 0.95;
                     }
-                    φ1 = YZ * 4320 * A * H * ((Math.Sqrt(1 + ((loyl * t) / (4.4 * H)) * ((loyl * t) / (4.4 * H))) + 0)) * va / (loyl * loyl * Wx);
+                    φ1 = YZ * 4320 * A * H * ((Math.Sqrt(1 + ((loyl * t) / (4.4 * H)) * ((loyl * t) / (4.4 * H))) + 0)) * va * va / (loyl * loyl * Wx);
                     // A coefficient above 0.6 becomes min(1, 1.07 − 0.282/φb). Example: 1.2
                     // becomes 1.07 − 0.235 = 0.835; exactly 0.6 is kept.
                     if (φ1 > 0.6)
@@ -1417,7 +1417,7 @@ namespace 吊装助理
                 double σ = 0, σ1 = 0;
                 // The first term uses soucrce with ψx and the gross area. The bending terms use
                 // gross moduli, and the limit is the strength reduction factor times f.
-                σ = soucrce / (ψx * A) + b_x * Mxmax / (gamap * Wx * (1 - 0.8 * N / NEx)) + βmx * t_y * Mymax / (βmy * Wy);
+                σ = soucrce / (ψx * A) + b_x * Mxmax / (gamap * Wx * (1 - 0.8 * soucrce / NEx)) + βmx * t_y * Mymax / (βmy * Wy);
                 newdoc.Paragraphs.Last.Range.Font.Size = 12; newdoc.Paragraphs.Last.Range.Font.Bold = 0; newdoc.Paragraphs.Last.Range.Font.Color = WdColor.wdColorBlack;
                 newdoc.Paragraphs.Last.Range.Font.Name = "Times New Roman";
                 fieldtext = Word.WdFieldType.wdFieldEmpty;
@@ -1483,7 +1483,7 @@ namespace 吊装助理
                 newapp.Selection.EndKey(ref unit, ref missing);
                 // Mirrors the previous check about y: ψy for the axial term, ψbx with η on the x
                 // bending term, and the NEy amplifier on the y term.
-                σ1 = soucrce / (ψy * A) + βmx * t_x * Mxmax / (ψbx * Wx) + b_y * Mymax / (gamaxs * Wy * (1 - 0.8 * N / NEY));
+                σ1 = soucrce / (ψy * A) + βmx * t_x * Mxmax / (ψbx * Wx) + b_y * Mymax / (gamaxs * Wy * (1 - 0.8 * soucrce / NEY));
                 newdoc.Paragraphs.Last.Range.Font.Size = 12; newdoc.Paragraphs.Last.Range.Font.Bold = 0; newdoc.Paragraphs.Last.Range.Font.Name = "Times New Roman";
                 fieldtext = Word.WdFieldType.wdFieldEmpty;
                 fieldcode = "eq  \\f(N,ψy×A) +η ×\\f(βtx × Mx,φbx × Wx)+ \\f(βmy × My,γy × Wy × (1 - 0.8 ×\\f( N ,Ney))) = ";
