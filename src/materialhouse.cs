@@ -164,10 +164,10 @@ namespace 吊装助理
                 {
                     f = 295;
                     fv = 170;
-                    fy = 295;
+                    fy = 335;
                     fcw = 295;
-                    ftw12 = 250;
-                    ftw3 = 260;
+                    ftw12 = 295;
+                    ftw3 = 250;
                     fvw = 170;
                 }
                 else if (t > 40 & t <= 63)
@@ -461,6 +461,13 @@ namespace 吊装助理
                 ftk = 2.39;
                 fc = 19.1;
                 ft = 1.71;
+            }
+            else if (Mat == "C45")
+            {
+                fck = 29.6;
+                ftk = 2.51;
+                fc = 21.1;
+                ft = 1.80;
             }
             else if (Mat == "C50")
             {
