@@ -329,11 +329,11 @@ namespace 吊装助理
                     textBox10.Text = ptcy.ToString("0.00");
                     textBox10.BackColor = xz.CL;
 
-                    double ยอดรวม = 0;
-                    ยอดรวม = s / (ψy * A) + cj1 * βtx * Mx / (ktw * Wx) + βmy * My / (γy * Wy * (1 - 0.8 * s / EulerE1)); //稳定应力
-                    xz.compare(ยอดรวม, Convert.ToDouble(numericUpDown65.Value) * f, "Y向稳定应力");
+                    double ydywj = 0;
+                    ydywj = s / (ψy * A) + cj1 * βtx * Mx / (ktw * Wx) + βmy * My / (γy * Wy * (1 - 0.8 * s / EulerE1)); //稳定应力
+                    xz.compare(ydywj, Convert.ToDouble(numericUpDown65.Value) * f, "Y向稳定应力");
                     if (xz.CL == Color.Red) continue;
-                    textBox8.Text = ยอดรวม.ToString("0.00");
+                    textBox8.Text = ydywj.ToString("0.00");
                     textBox8.BackColor = xz.CL;
                 }
 
