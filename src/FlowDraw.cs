@@ -719,7 +719,7 @@ namespace 吊装助理
                     // 100 becomes 98 and then 99, not 100.
                     objs[i].Size = new Size((int)(objs[i].Size.Width * Scale), (int)(objs[i].Size.Height * Scale));
 
-                    objs[i].ObjFont = new Font(objs[i].ObjFont.Name, float.Parse((objs[i].ObjFont.Size * Scale).ToString()));
+                    objs[i].ObjFont = new Font(objs[i].ObjFont.Name, (float)(objs[i].ObjFont.Size * Scale));
                     // This keeps the point under the cursor fixed. With cursor x 200 and box x
                     // 100, a 0.98 step moves the box to 200 - 100 × 0.98 = 102.
                     objs[i].MoveToPointandScal(e.X, e.Y, Scale);

@@ -323,7 +323,7 @@ namespace 吊装助理
                     decimal minhb = tabControl3.SelectedIndex == 1
                         ? Math.Min(numericUpDown43.Value, Convert.ToDecimal(numericUpDown44.Value * 2 / numericUpDown40.Value / 2))
                         : Math.Min(numericUpDown20.Value, Convert.ToDecimal(numericUpDown21.Value / numericUpDown33.Value / 2));
-                    double lhb = z / (double)(double)minhb;
+                    double lhb = z / (double)minhb;
                     //扩散角计算表格
                     if (nn >= 0 && nn <= 3)
                     {
@@ -462,11 +462,11 @@ namespace 吊装助理
             }
             else if (radioButton2.Checked)
             {
-                sha = 0.5; sth = (double)(double)numericUpDown27.Value;
+                sha = 0.5; sth = (double)numericUpDown27.Value;
             }
             if (tabControl3.SelectedIndex == 0)
             {
-                l4 = (double)(double)numericUpDown21.Value; l5 = (double)(double)numericUpDown20.Value;
+                l4 = (double)numericUpDown21.Value; l5 = (double)numericUpDown20.Value;
                 l = l5; B = l4;
                 if (maindatagridview.Rows[0].Cells[1].Value.ToString() == "混凝土层")
                 {
@@ -490,7 +490,7 @@ namespace 吊装助理
             }
             else if (tabControl3.SelectedIndex == 1)
             {
-                l4 = (double)(double)numericUpDown44.Value; l5 = (double)(double)numericUpDown43.Value;
+                l4 = (double)numericUpDown44.Value; l5 = (double)numericUpDown43.Value;
                 l = l5; B = 2 * l4;
                 if (maindatagridview.Rows[0].Cells[1].Value.ToString() == "混凝土层")
                 {
@@ -520,8 +520,8 @@ namespace 吊装助理
             z = Dh;
             // fa and θ come from the controls that CalFak fills, so CalFak has to run first for
             // them to match the current table.
-            fa = (double)(double)numericUpDown22.Value;
-            θ = (double)(double)numericUpDown23.Value;
+            fa = (double)numericUpDown22.Value;
+            θ = (double)numericUpDown23.Value;
             ResultDJ = "经过核算：" + "\n  1) 持力层的地基承载特征值fak=" + fak.ToString("0.00") + "kpa。" + "\n  2) 持力层修正后的地基承载力特征值fa=" + fa.ToString("0.00") + "kpa。";
             if (radioButton1.Checked)//β取1
             {
@@ -548,7 +548,7 @@ namespace 吊装助理
                 // numericUpDown27.
                 double s_w = 2 * B * l;                  //支垫面积
                 double g_bw = 2 * G3 * 9.8;
-                double k1 = (double)(double)numericUpDown27.Value;//系数
+                double k1 = (double)numericUpDown27.Value;//系数
                 Pk = k1 * (g_w + g_bw) / s_w;
                 checkresult.compare(Pk, Convert.ToDouble(maindatagridview[5, 0].Value), "支垫物底部压强");
                 textBox9.Text = Pk.ToString("0.00"); textBox9.BackColor = checkresult.CL;
@@ -736,17 +736,17 @@ namespace 吊装助理
                 report6.G2 = G2;
                 report6.G3 = G3;
                 report6.G4 = G4;
-                report6.G11 = (double)(double)numericUpDown18.Value;
-                report6.G12 = (double)(double)numericUpDown19.Value;
+                report6.G11 = (double)numericUpDown18.Value;
+                report6.G12 = (double)numericUpDown19.Value;
                 if (tabControl3.SelectedIndex == 0)
                 {
-                    report6.G31 = (double)(double)numericUpDown32.Value;
-                    report6.n1 = (double)(double)numericUpDown33.Value;
+                    report6.G31 = (double)numericUpDown32.Value;
+                    report6.n1 = (double)numericUpDown33.Value;
                 }
                 else if (tabControl3.SelectedIndex == 1)
                 {
-                    report6.G31 = (double)(double)numericUpDown39.Value;
-                    report6.n1 = (double)(double)numericUpDown40.Value;
+                    report6.G31 = (double)numericUpDown39.Value;
+                    report6.n1 = (double)numericUpDown40.Value;
                 }
                 report6.l = l;
                 report6.B = B;
@@ -757,9 +757,9 @@ namespace 吊装助理
                 report6.z = z;
                 report6.θ = θ;
                 report6.pcz = pcz;
-                report6.B2 = (double)(double)numericUpDown21.Value;
-                report6.l2 = (double)(double)numericUpDown20.Value;
-                report6.k1 = (double)(double)numericUpDown27.Value;
+                report6.B2 = (double)numericUpDown21.Value;
+                report6.l2 = (double)numericUpDown20.Value;
+                report6.k1 = (double)numericUpDown27.Value;
                 report6.djclFS = comboBox5.Text;
                 report6.TCdata = maindatagridview;
                 report6.IsSHT = radioButton1.Checked;

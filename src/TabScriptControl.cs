@@ -65,9 +65,9 @@ namespace 吊装助理
         {
             if (e.Cancel)
                 return;
-            TabPage tPage = this.htTabPages[(sender as Form) as Form] as TabPage;
+            TabPage tPage = this.htTabPages[sender as Form] as TabPage;
             tPage.Dispose();
-            this.htTabPages.Remove((sender as Form) as Form);
+            this.htTabPages.Remove(sender as Form);
             // HasChildren counts the remaining tab pages, so the strip hides once the last child
             // window has closed.
             if (!this.tabMdiControl.HasChildren)

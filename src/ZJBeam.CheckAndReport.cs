@@ -748,7 +748,7 @@ namespace 吊装助理
                     // FL is recomputed before LoadTop reads it, so the drawing carries the current
                     // load and angle.
                     CalFL();
-                    mydxf.Load = (double)(double)nump1.Value;
+                    mydxf.Load = (double)nump1.Value;
                     mydxf.LoadTop =  FL;
                     mydxf.projectname = projectname;
                     mydxf.companyname = companyname;

@@ -132,13 +132,13 @@ namespace 吊装助理
             double l3 = (double)numericUpDown17.Value;
             double l4 = (double)numericUpDown14.Value;
             double l = (double)numericUpDown20.Value;
-            double l11 = (double)(double)numericUpDown19.Value;
+            double l11 = (double)numericUpDown19.Value;
 
             // Horizontal projection of the sling from B and L. Example: B = 600 and L = 800 give
             // 1000.
-            double L1 = (double)Math.Sqrt(l3 * l3 + l4 * l4);
-            double K1 = (double)(double)numericUpDown18.Value;
-            double K2 = (double)(double)numericUpDown16.Value;
+            double L1 = Math.Sqrt(l3 * l3 + l4 * l4);
+            double K1 = (double)numericUpDown18.Value;
+            double K2 = (double)numericUpDown16.Value;
             double soucrce = 0, FH = 0, FV = 0;
             double θ = 0, θ1 = 0, θ2 = 0, Fz = 0.000, θ3 = 0.1;
             String imagepath = "";
@@ -255,7 +255,7 @@ namespace 吊装助理
             // 7.865 / 0.866 = 9.08 t. When H is 0, θ is 0, 180/θ is infinity, the angle becomes 0
             // and Fz becomes infinite; the decimal casts into the controls below then throw
             // OverflowException.
-            Fz = θ3 / (double)Math.Sin((Math.PI / (180 / θ)));
+            Fz = θ3 / Math.Sin((Math.PI / (180 / θ)));
             if (l3 != 0)
             {
                 // Plan angle of the sling between the B and L directions, in degrees. A zero B
@@ -270,8 +270,8 @@ namespace 吊装助理
             // reported as Fx, and soucrce = Fz·cos θ·sin θ1 is reported as the axial force N.
             // Example: Fz = 9.08 t, θ = 60°, θ1 = 53.13° give a horizontal part of 4.54 t, FV =
             // 2.72 t and soucrce = 3.63 t.
-            FV = Fz * (double)Math.Cos((Math.PI / (180 / θ))) * (double)Math.Cos((Math.PI / (180 / θ1)));
-            soucrce = Fz * (double)Math.Cos((Math.PI / (180 / θ))) * (double)Math.Sin((Math.PI / (180 / θ1)));
+            FV = Fz * Math.Cos((Math.PI / (180 / θ))) * Math.Cos((Math.PI / (180 / θ1)));
+            soucrce = Fz * Math.Cos((Math.PI / (180 / θ))) * Math.Sin((Math.PI / (180 / θ1)));
             // θ2 is the angle between the axial force and the vertical force, printed as e3; tan
             // θ2 = N/Fy.
             θ2 = (double)(Math.Atan2(soucrce, FH) / (Math.PI * 2 / 360));
@@ -302,37 +302,37 @@ namespace 吊装助理
             }
             // Tonnes are converted to newtons by multiplying by 1000 kg and 9.8 m/s². Example:
             // 3.632 t becomes 35 594 N. From here on, soucrce, FH and FV are in N.
-            soucrce = (double)(double)numericUpDown23.Value * 1000 * 9.8;
-            FH = (double)(double)numericUpDown22.Value * 1000 * 9.8;
-            FV = (double)(double)numericUpDown21.Value * 1000 * 9.8;
+            soucrce = (double)numericUpDown23.Value * 1000 * 9.8;
+            FH = (double)numericUpDown22.Value * 1000 * 9.8;
+            FV = (double)numericUpDown21.Value * 1000 * 9.8;
 
             // a and b in mm are read from the same controls as l and l11. s = a + b is the span l
             // used by every check below.
-            s1 = (double)(double)numericUpDown20.Value;
-            s2 = (double)(double)numericUpDown19.Value;
+            s1 = (double)numericUpDown20.Value;
+            s2 = (double)numericUpDown19.Value;
             s = s1 + s2;
 
             // The moments from the controls, in t·m, are converted to N·mm (× 9800 × 1000). The
             // moment formulas overwrite them for end conditions 0 to 2; they survive only for any
             // other selection.
-            Mymax = (double)(double)numericUpDown25.Value * 1000 * 9.8 * 1000;
-            Mxmax = (double)(double)numericUpDown26.Value * 1000 * 9.8 * 1000;
+            Mymax = (double)numericUpDown25.Value * 1000 * 9.8 * 1000;
+            Mxmax = (double)numericUpDown26.Value * 1000 * 9.8 * 1000;
 
             // Reactions in N. Only the deflection sampling for end condition 2 uses them, as the
             // Ra term.
-            ybsjQix = (double)(double)numericUpDown24.Value * 1000 * 9.8;
-            ybsjQiy = (double)(double)numericUpDown27.Value * 1000 * 9.8;
+            ybsjQix = (double)numericUpDown24.Value * 1000 * 9.8;
+            ybsjQiy = (double)numericUpDown27.Value * 1000 * 9.8;
 
 
             materialhouse materialZJZHB = new materialhouse();     //调取材料库
-            double gamap = (double)(double)numericUpDown34.Value;  //截面塑性发展系数
-            double gamaxs = (double)(double)numericUpDown35.Value;
-            double s_zhekou = (double)(double)numericUpDown36.Value;   //截面模量折减系数
-            double b_x = (double)(double)numericUpDown37.Value;
-            double t_x = (double)(double)numericUpDown38.Value;
-            double b_y = (double)(double)numericUpDown39.Value;
-            double t_y = (double)(double)numericUpDown40.Value;
-            double gama = (double)(double)numericUpDown41.Value;
+            double gamap = (double)numericUpDown34.Value;  //截面塑性发展系数
+            double gamaxs = (double)numericUpDown35.Value;
+            double s_zhekou = (double)numericUpDown36.Value;   //截面模量折减系数
+            double b_x = (double)numericUpDown37.Value;
+            double t_x = (double)numericUpDown38.Value;
+            double b_y = (double)numericUpDown39.Value;
+            double t_y = (double)numericUpDown40.Value;
+            double gama = (double)numericUpDown41.Value;
 
             // Resultant of the vertical and lateral forces in N. It serves as the shear V and the
             // concentrated load F in the shear, bearing and reduced stress checks. Example: FH =
@@ -380,7 +380,7 @@ namespace 吊装助理
 
             // Net area is the gross area times the net-section coefficient. It is used only as An
             // in the combined axial and bending check.
-            double A_add = A * (double)(double)numericUpDown55.Value;
+            double A_add = A * (double)numericUpDown55.Value;
             // Net section moduli are the gross moduli times the modulus reduction coefficient.
             // They serve the bending and combined strength checks, while the stability checks use
             // the gross Wx and Wy.
@@ -883,7 +883,7 @@ namespace 吊装助理
                 // Combines the three stresses at y1 as √(σ² + σc² − σσc + 3τ²); the limit is 1.1·f
                 // with no strength reduction factor. Example: σ = 100, σc = 50 and τ = 20 give
                 // √8700 = 93.3 MPa.
-                double σz = (double)Math.Sqrt(σ1 * σ1 + σc * σc - σ1 * σc + 3 * τ1 * τ1);
+                double σz = Math.Sqrt(σ1 * σ1 + σc * σc - σ1 * σc + 3 * τ1 * τ1);
                 //x方向正应力
                 newdoc.Paragraphs.Last.Range.Font.Size = 12; newdoc.Paragraphs.Last.Range.Font.Bold = 0; newdoc.Paragraphs.Last.Range.Font.Name = "Times New Roman";
                 fieldcode = "eq σ = \\f(Mxmax × y1,In) =\\f(@Mxmax × @y1,@In) = @N Mpa";
@@ -953,7 +953,7 @@ namespace 吊装助理
                 xi = s * t / (B * H);
                 // va is √(235/fy) and is printed as εk. For fy = 235 it is 1, so the section
                 // limits below keep their base values.
-                va = (double)Math.Sqrt(235 / fy);
+                va = Math.Sqrt(235 / fy);
                 double YZ = 0, φ1 = 0;
                 str = "5. 整体稳定\n"; newdoc.Paragraphs.Last.Range.Font.Size = 14; newdoc.Paragraphs.Last.Range.Font.Bold = 1; newdoc.Paragraphs.Last.Range.Font.Color = WdColor.wdColorBlack;
                 newdoc.Paragraphs.Last.Range.Text = str;
@@ -1012,7 +1012,7 @@ namespace 吊装助理
                     // becomes 1.07 − 0.235 = 0.835; exactly 0.6 is kept.
                     if (φ1 > 0.6)
                     {
-                        φ1 = (double)Math.Min(1.0, (1.07 - (0.282 / φ1)));
+                        φ1 = Math.Min(1.0, (1.07 - (0.282 / φ1)));
                     }
                 }
                 else if (list2.Contains(comboBox23.Text))//单轴对称工字截面
@@ -1024,7 +1024,7 @@ namespace 吊装助理
                     φ1 = findQb1.φb;
                     if (φ1 > 0.6)
                     {
-                        φ1 = (double)Math.Min(1.0, (1.07 - (0.282 / φ1)));
+                        φ1 = Math.Min(1.0, (1.07 - (0.282 / φ1)));
                     }
                 }
                 else if (list3.Contains(comboBox23.Text))
@@ -1032,7 +1032,7 @@ namespace 吊装助理
                     φ1 = 570 * B * tw * va * va / (s * H);
                     if (φ1 > 0.6)
                     {
-                        φ1 = (double)Math.Min(1.0, (1.07 - (0.282 / φ1)));
+                        φ1 = Math.Min(1.0, (1.07 - (0.282 / φ1)));
                     }
                 }
                 else if (list4.Contains(comboBox23.Text))         //口对口双槽钢组合截面
@@ -1246,11 +1246,11 @@ namespace 吊装助理
                 newapp.ActiveWindow.ActivePane.Selection.InsertAfter(str);
                 newapp.Selection.EndKey(ref unit, ref missing);
                 //考虑弯矩和轴心压力共同作用时，构件整体稳定
-                lox = (double)(double)numericUpDown4.Value;
-                loy = (double)(double)numericUpDown12.Value;
+                lox = (double)numericUpDown4.Value;
+                loy = (double)numericUpDown12.Value;
                 // The member length is entered in metres and converted to mm, unlike the span s,
                 // which is entered in mm.
-                L = (double)(double)numericUpDown70.Value * 1000;
+                L = (double)numericUpDown70.Value * 1000;
                 str = "5. 整体稳定\n"; newdoc.Paragraphs.Last.Range.Font.Size = 14; newdoc.Paragraphs.Last.Range.Font.Bold = 1; newdoc.Paragraphs.Last.Range.Font.Color = WdColor.wdColorBlack;
                 newdoc.Paragraphs.Last.Range.Text = str;
                 newapp.Selection.EndKey(ref unit, ref missing);
@@ -1302,7 +1302,7 @@ namespace 吊装助理
                 newapp.Selection.EndKey(ref unit, ref missing);
                 // The larger slenderness is compared with the allowable value. An excess is
                 // printed in red but does not stop the remaining checks.
-                xiaozhipanduan.compare((double)Math.Max(Rx, Ry), (double)(double)numericUpDown68.Value, "最大长细比");
+                xiaozhipanduan.compare(Math.Max(Rx, Ry), (double)numericUpDown68.Value, "最大长细比");
                 if (xiaozhipanduan.result == true)
                 {
                     str = "\n  两个主轴方向的最大长细比为" + Math.Max(Rx, Ry).ToString("0.00") + "不大于设定的长细比" + numericUpDown68.Value.ToString("0.00");
@@ -1340,7 +1340,7 @@ namespace 吊装助理
                 double ψbx = 0;
                 // 1.034E7 is 44000 × 235, so this computes min(1, 1.07 − λy²/44000 × fy/235) as
                 // printed. Example: λy = 100 and fy = 235 give 1.07 − 0.227 = 0.843.
-                ψbx = (double)Math.Min(1.0, (1.07 - ((Ry * Ry * fy) / 1.034E+7)));
+                ψbx = Math.Min(1.0, (1.07 - ((Ry * Ry * fy) / 1.034E+7)));
                 newdoc.Paragraphs.Last.Range.Font.Size = 12; newdoc.Paragraphs.Last.Range.Font.Bold = 0; newdoc.Paragraphs.Last.Range.Font.Name = "Times New Roman";
                 fieldtext = Word.WdFieldType.wdFieldEmpty;
                 fieldcode = "eq ψ\\s( ,bx) = min(1.0,1.07 - \\F(λ\\s(2,y),44000)×\\f(fy,235))= min(1.0,1.07 - \\F(@λ\\s(2,y),44000)×\\f(@fy,235)) = @mjmyl ";
@@ -1737,7 +1737,7 @@ namespace 吊装助理
             replaceword("@ωymax", ydmax.ToString("0.00"));
             // The checked deflection is the resultant of the two directions. Example: 3 mm and 4
             // mm give 5 mm.
-            double value = (double)Math.Sqrt(xdmax * xdmax + ydmax * ydmax);
+            double value = Math.Sqrt(xdmax * xdmax + ydmax * ydmax);
             replaceword("@ω", value.ToString("0.00"));
             field.ShowCodes = false;
             newapp.Selection.EndKey(ref unit, ref missing);
