@@ -195,8 +195,9 @@ namespace 吊装助理
                     LD[n1, 0] = reader["ID"];
                     LD[n1, 1] = reader["R"];
                     int N2 = 2;
-                    // Reads L1 upward until a column is missing, whatever N1 the crane type later uses.
-                    while (!(N2 > 99) && HasColumn(reader, "L" + (N2 - 1).ToString("0")))
+                    // Reads every L column after ID and R, as LiftparameterData does, whatever N1
+                    // the crane type later uses.
+                    while (!(N2 > 99) && N2 < reader.FieldCount)
                     {
                         LD[n1, N2] = reader["L" + (N2 - 1).ToString("0")];
                         N2 = N2 + 1;
@@ -390,18 +391,6 @@ namespace 吊装助理
             {
                 MessageBox.Show(error.ToString() + "数据存取错误，请修改设计参数后重试！");
             }
-        }
-        //判断列是否存在
-        private static bool HasColumn(OleDbDataReader reader, string name)
-        {
-            for (int k = 0; k < reader.FieldCount; k++)
-            {
-                if (string.Equals(reader.GetName(k), name, StringComparison.OrdinalIgnoreCase))
-                {
-                    return true;
-                }
-            }
-            return false;
         }
         //去除重复项
         private void RemoveRepeatItem(ComboBox cbb)
