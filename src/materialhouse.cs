@@ -519,9 +519,8 @@ namespace 吊装助理
                 fc = 35.9;
                 ft = 2.22;
             }
-            // Format "0" rounds fck, ftk and fc to whole numbers, so ftk = 1.27 prints as 1. Only
-            // ft keeps two decimals, e.g. 1.43.
-            result = "    选用的材料为:" + Mat + ",根据《混凝土结构设计规范》GB 50010-2010第4.4节表4.1.3和4.1.4可得，材料的轴心抗压强度的标准值 fck=" + fck.ToString("0") + "Mpa,轴心抗拉强度标准值 ftk=" + ftk.ToString("0") + "Mpa,轴心抗压强度的设计值 fc=" + fc.ToString("0") + "Mpa,轴心抗拉强度设计值 ft = " + ft.ToString("0.00") + " Mpa 。";
+            // fck and fc print with one decimal and ftk and ft with two, as the table gives them.
+            result = "    选用的材料为:" + Mat + ",根据《混凝土结构设计规范》GB 50010-2010第4.4节表4.1.3和4.1.4可得，材料的轴心抗压强度的标准值 fck=" + fck.ToString("0.0") + "Mpa,轴心抗拉强度标准值 ftk=" + ftk.ToString("0.00") + "Mpa,轴心抗压强度的设计值 fc=" + fc.ToString("0.0") + "Mpa,轴心抗拉强度设计值 ft = " + ft.ToString("0.00") + " Mpa 。";
         }
 
 

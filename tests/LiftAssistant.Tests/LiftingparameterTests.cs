@@ -255,6 +255,10 @@ namespace LiftAssistant.Tests
             Assert.Contains("= 118.99 kPa", text);
             Assert.Contains("Pz = (G1+G2+G3+G4)×9.8/((B+2z×tanθ)×(l+2z×tanθ)) = 40.57 kPa", text);
             Assert.Contains("持力层压强", text);
+            // 混凝土强度的文字说明按表值的小数位
+            var con = new materialhouse();
+            con.FindCon("C15");
+            Assert.Contains("fck=10.0Mpa,轴心抗拉强度标准值 ftk=1.27Mpa,轴心抗压强度的设计值 fc=7.2Mpa", con.result);
             CloseViewers();
             Directory.Delete(Path.Combine(Application.StartupPath, "CalReport"), true);
             f.Close();
