@@ -597,7 +597,7 @@ namespace 吊装助理
 
                 double p= Math.Max(Rx, Ry);
 
-                if (p < 30) { p = 0; } else if (p > 100) p = 100;
+                if (p < 30) { p = 30; } else if (p > 100) p = 100;
 
                 if (list1.Contains(comboBox23.Text))//对于该种类型 
                 { 

@@ -103,11 +103,10 @@ namespace 吊装助理
             // a plate-panel limit of about 33.0.
             fai = Math.Sqrt(235.0 / fy);
             lamda1 = Math.Max(Rx, Ry);
-            // λ below 30 is set to 0, not 30, and λ above 100 is capped at 100. Example: with fai
-            // = 1, λ = 60 gives a flange limit of 16 and a web limit of 55. λ = 20 gives 10 and
-            // 25.
+            // λ below 30 is taken as 30 and λ above 100 as 100. Example: with fai = 1, λ = 60
+            // gives a flange limit of 16 and a web limit of 55. λ = 20 gives 13 and 40.
             if (lamda1 < 30.0)
-                lamda1 = 0.0;
+                lamda1 = 30.0;
             else if (lamda1 > 100.0)
                 lamda1 = 100.0;
             // The section family is chosen by which list holds the type text. A type in none of

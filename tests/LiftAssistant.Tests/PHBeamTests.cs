@@ -88,13 +88,24 @@ namespace LiftAssistant.Tests
         }
 
         [Fact]
-        public void CheckNarrowsTubeLimitForStrongerSteel()
+        public void CheckWidthThicknessLimitsFollowSteelAndSlenderness()
         {
             var f = Design4t();
             Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "comboBox17").Text = "Q345"));
             Assert.Empty(Ui.CloseBoxes(() => Click(f, "button4_Click")));
             // Φ133×5：d/t = 26.6 ≤ 100×235/345 = 68.12
             Assert.Contains("圆管外径d与壁厚t之比26.60 ≤ 68.12", C<RichTextBox>(f, "richpdjl").Text);
+            // HW100×100×6×8，L = 0.5 m：λ = 20.10 < 30 按 30 取，翼缘 10 + 0.1×30 = 13，腹板 25 + 0.5×30 = 40
+            Assert.Empty(Ui.CloseBoxes(() =>
+            {
+                C<ComboBox>(f, "comboBox17").Text = "Q235";
+                C<ComboBox>(f, "comboBox23").Text = "宽翼缘H型钢";
+                C<NumericUpDown>(f, "numericUpDown70").Value = 0.5m;
+                Click(f, "button4_Click");
+            }));
+            Assert.Contains("最大长细比20.10", C<RichTextBox>(f, "richpdjl").Text);
+            Assert.Contains("翼缘板自由外伸宽度b与其厚度t之比5.88 ≤ 13.00", C<RichTextBox>(f, "richpdjl").Text);
+            Assert.Contains("腹板净高h0与其厚度tw之比14.00 ≤ 40.00", C<RichTextBox>(f, "richpdjl").Text);
             f.Close();
         }
 
