@@ -224,9 +224,9 @@ namespace 吊装助理
                 // GetHoleDGB.
                 if(ii!=-1 && Load1<=150)
                 {
-                    // D for these models is interpolated from the b column.
+                    // D for these models is interpolated from the b column and S from the a column.
                     D = myparameter[ii, 4] + ((Load1 - myparameter[ii, 2]) * (myparameter[ii + 1, 4] - myparameter[ii, 4])) / (myparameter[ii + 1, 2] - myparameter[ii, 2]);
-                    S = myparameter[ii, 10] + ((Load1 - myparameter[ii, 2]) * (myparameter[ii + 1, 10] - myparameter[ii, 10])) / (myparameter[ii + 1, 2] - myparameter[ii, 2]);
+                    S = myparameter[ii, 3] + ((Load1 - myparameter[ii, 2]) * (myparameter[ii + 1, 3] - myparameter[ii, 3])) / (myparameter[ii + 1, 2] - myparameter[ii, 2]);
                 }
                 // Larger clearance than KaiHole uses. D is a double here and is not truncated
                 // before the bands are chosen.
@@ -802,9 +802,9 @@ namespace 吊装助理
                 mycmd.Dispose();
                 Conn.Close();
                 Conn.Dispose();
-                // Only loads up to 100 are searched. Otherwise ii stays 0 and the second row's
-                // data is taken.
-                if (Load1 <= 100)
+                // Only loads up to 150 are searched, as in GetHoleMB. Otherwise ii stays 0, ELoad
+                // stays 0 and the second row's data is taken.
+                if (Load1 <= 150)
                 {
                     for (int m = 0; m < 25; m++)
                     {
@@ -989,9 +989,9 @@ namespace 吊装助理
                     d11 = myparameter[ii + 1, 3];
                     d2 = myparameter[ii + 1, 4];
                     w1 = myparameter[ii + 1, 5];
-                    s1 = myparameter[ii + 1, 6];
-                    e1 = myparameter[ii + 1, 7];
-                    r2 = myparameter[ii + 1, 8];
+                    s1 = myparameter[ii + 1, 7];
+                    e1 = myparameter[ii + 1, 8];
+                    r2 = myparameter[ii + 1, 6];
                     weight = myparameter[ii + 1, 9];
                     KaiHole((int)d2);
                 }

@@ -121,9 +121,28 @@ namespace LiftAssistant.Tests
             Assert.Equal("40", C<TextBox>(f, "textBox5").Text);
             Assert.Empty(Ui.CloseBoxes(() => C<ComboBox>(f, "cbxklx").SelectedIndex = 3));
             Assert.Equal("5", C<ComboBox>(f, "comboBox2").Text);
+            // SH/T 3515 弓型 5 t：销轴 XD 22，开口取 S 列 80（r2 列为 45）
+            Assert.Equal("22", C<TextBox>(f, "textBox4").Text);
+            Assert.Equal("80", C<TextBox>(f, "textBox5").Text);
             Assert.Empty(Ui.CloseBoxes(() => C<RadioButton>(f, "rbmbxk").Checked = true));
             Assert.Equal("G209(BW)", C<ComboBox>(f, "cbmbxk").Text);
             Assert.Equal("3.25", C<ComboBox>(f, "comboBox2").Text);
+            // 表中添一档 150 t：F = 1.1×190/2/sin60° = 120.67 t 超过 100 t 仍查表
+            var asm = typeof(ShacklesData).Assembly;
+            object con = Activator.CreateInstance(asm.GetType("System.Data.OleDb.OleDbConnection"), "Data source=" + Application.StartupPath + "\\data\\assistantData.tdb");
+            Ui.Call(con, "Open");
+            Ui.Call(Activator.CreateInstance(asm.GetType("System.Data.OleDb.OleDbCommand"), "INSERT INTO shacklesG209 (ID, type, load, a, b, f, weight, gn, sn, p, e, c) VALUES (6, '4', 150, 130, 100, 200, 500, 'G', 'S', 90, 180, 400)", con), "ExecuteNonQuery");
+            Ui.Call(con, "Close");
+            Users.Isdenglu = true;
+            try { Assert.DoesNotContain(Ui.CloseBoxes(() => C<NumericUpDown>(f, "nump1").Value = 190), t => t.Contains("拉力超出")); }
+            finally { Users.Isdenglu = false; }
+            Assert.Equal("150", C<ComboBox>(f, "comboBox2").Text);
+            Assert.Equal("100", C<TextBox>(f, "textBox4").Text);
+            // 未接入窗体的美标开孔查询：1 t 与 2 t 之间插值，销轴取 b 列，开口取 a 列
+            var sd = new ShacklesData();
+            sd.GetHoleMB(1.5, "G209(BW)");
+            Assert.Equal(13.6, sd.D, 6);
+            Assert.Equal(18.7, sd.S, 6);
             f.Close();
         }
 
