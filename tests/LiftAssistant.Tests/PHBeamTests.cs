@@ -147,6 +147,17 @@ namespace LiftAssistant.Tests
         }
 
         [Fact]
+        public void CraneChartCheckKeepsRowAndColumn()
+        {
+            Data.Fresh();
+            // q25T_QY25K5：R = 3.5 m 落在 3 m 与 4 m 两行之间，首列（臂长 10.5 m）插值 21 + 4×0.5 = 23 t ≥ 20 t
+            var d = new PHBeamData();
+            Assert.Empty(Ui.CloseBoxes(() => d.CheckLiftData("q25T_QY25K5", 20, 10, 3.5, 1)));
+            Assert.Equal(11, d.LiftRow);
+            Assert.Equal(2, d.LiftCol);
+        }
+
+        [Fact]
         public void SaveAndOpenAgain()
         {
             var f = Design4t();
