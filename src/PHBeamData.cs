@@ -174,10 +174,12 @@ namespace 吊装助理
         }
 
 
-        //检查该臂型和配重参数在规定的风压的吊装性能
         // CheckLiftData leaves here the upper row of the radius pair that brackets R and the first
         // chart column that carries G there; 0 where none is found.
         public int LiftRow = 0, LiftCol = 0;
+
+        //检查该臂型和配重参数在规定的风压的吊装性能
+
         public void CheckLiftData(string lifttype, double G, double Lmin, double R, double e)
         {
             try
